@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Timers;
+
+namespace AccuPocketCom
+{
+    /// <summary>
+    /// Fetches logbook blocks 0..92 one at a time; the 50 ms timer re-requests the current block
+    /// until it arrives.
+    /// </summary>
+    class LogBookReader
+    {
+        public delegate bool LogBookRequest(LogBook.LogBookCommand command, int Blocknumber);
+        public delegate void LogBookRequestComplete(LogBookEntry[] LogBookData);
+        public delegate void LogBookRequestStatus(bool running, double percent);
+
+        private List<LogBookEntry> list;
+        private int currentNb;
+        private bool requestIsRunning;
+        private System.Timers.Timer rqtimer;
+        private LogBookRequest LogBookRequestD;
+        private LogBookRequestComplete LogBookRequestCompleteD;
+        private LogBookRequestStatus LogBookRequestStatusD;
+
+        internal LogBookReader(LogBookRequest LogBookRequestMethod, LogBookRequestComplete LogBookRequestCompleteMethod, LogBookRequestStatus LogBookRequestStatusMethod)
+        {
+            LogBookRequestD += LogBookRequestMethod;
+            LogBookRequestCompleteD += LogBookRequestCompleteMethod;
+            LogBookRequestStatusD += LogBookRequestStatusMethod;
+            list = new List<LogBookEntry>();
+            currentNb = 0;
+            rqtimer = new Timer(50.0);
+            rqtimer.Enabled = false;
+            rqtimer.Elapsed += new ElapsedEventHandler(rqtimer_Elapsed);
+        }
+
+        void rqtimer_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            // The return value of the request delegate is ignored; failures are simply retried on
+            // the next tick.
+            LogBookRequestD(LogBook.LogBookCommand.LOGBOOK_COMMAND_GET_BLOCK,currentNb);
+        }
+
+        /// <summary>
+        /// Needs both the request and completion delegates; the status delegate is not checked, yet
+        /// a reply calls it.
+        /// </summary>
+        public bool StartReading()
+        {
+            if (requestIsRunning == false)
+            {
+                if (LogBookRequestD != null)
+                {
+                    if (LogBookRequestCompleteD != null)
+                    {
+                        requestIsRunning = true;
+                        currentNb = 0;
+                        list.Clear();
+                        rqtimer.Enabled = true;
+                        return true;                    
+                    }
+                }
+            }
+            return false;
+        }
+
+        public void AccuPDataReceivedEvent(object sender, Object message)
+        {
+            if (message is RXLogBook)
+            {
+                RXLogBook rxd = (RXLogBook)message;
+
+                // Only an OK reply for the expected block is stored, so duplicates and late blocks
+                // are dropped and order is preserved.
+                if ((rxd.Status == Result.STATUS_OK) && (rxd.BlockNumber == currentNb))
+                {
+                    list.AddRange(rxd.Entrys);
+                    currentNb++;
+                }
+                
+                // 93 blocks; 0.93*n is only an approximate percentage, e.g. 46 blocks read gives
+                // 42.78, 93 gives 86.49.
+                if (currentNb >= 93) //read all pages (0-92)
+                {
+                    rqtimer.Enabled = false;
+                    requestIsRunning = false;
+                    LogBookRequestStatusD(false, 0.93*currentNb);
+                    LogBookRequestCompleteD(list.ToArray());
+                }
+                else
+                {
+                    LogBookRequestStatusD(true, 0.93 * currentNb);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System.Threading;
+using System.Windows.Forms;
+
+
+namespace AccuPocketCom
+{
+    /// <summary>
+    /// Turns the callback-based tag exchange into a blocking call that busy-waits for the reply.
+    /// </summary>
+    public class syncCom
+    {
+        AccuPTalk apTalk;
+        int waitForTagNumber;
+        RXTag newRXTag;
+        private volatile bool waiting;
+
+        public syncCom(AccuPTalk APTalk)
+        {
+            this.apTalk = APTalk;
+        }
+
+        /// <summary>
+        /// A disconnect also releases the waiting caller, which then receives null.
+        /// </summary>
+        private void ValueRX(AccuPTalk.ConnectionStatus status, RXTag tag)
+        {
+            if (status == AccuPTalk.ConnectionStatus.DISCONNECTED)
+            {
+                newRXTag = null;
+                waiting = false;
+                return;
+            }
+
+            newRXTag = tag;
+            waiting = false;
+        }
+
+        public RXTag RequestTagSyncron(int TagNb)
+        {
+            return SetTagSyncron(TagNb, null);
+        }
+
+        /// <summary>
+        /// Blocks the calling thread until ValueRX fires; the flag is only raised when RequestTag
+        /// succeeds, so a failed request returns null immediately.
+        /// </summary>
+        public RXTag SetTagSyncron(int TagNb, object value)
+        {
+            waitForTagNumber = TagNb;
+            newRXTag = null;
+
+            if (apTalk != null)
+            {
+                apTalk.SendTagWCallBack(waitForTagNumber, value, ValueRX);
+
+                if (apTalk.RequestTag(waitForTagNumber))
+                {
+                    waiting = true;
+                }
+                
+                while (waiting)
+                {
+                    Thread.Sleep(2);
+                }
+            }
+
+            return newRXTag;
+        }
+
+        public AccuPTalk APTalk
+        {
+            // Setting the connection releases any pending wait so a blocked caller returns null.
+            set
+            {
+                newRXTag = null;
+                waiting = false;
+                apTalk = value;
+            }
+            get
+            {
+                return apTalk;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ServiceToolAccuPocket
+{
+    /// <summary>
+    /// Holds no state; the constructor does nothing.
+    /// </summary>
+    class CTorchButtons
+    {
+        public CTorchButtons()
+        {
+        }
+    }
+}
