@@ -1267,7 +1267,7 @@ namespace AccuPocketCom
             if ((format == TagDbEntry.BitformatEnum.UByte) ||
               (format == TagDbEntry.BitformatEnum.UByteArray) ||
               (format == TagDbEntry.BitformatEnum.Bool8Bit) ||
-              (format == TagDbEntry.BitformatEnum.Bool32Bit) ||
+              (format == TagDbEntry.BitformatEnum.Fract) ||
               (format == TagDbEntry.BitformatEnum.FractTime10ms) ||
               (format == TagDbEntry.BitformatEnum.Fract32) ||
               (format == TagDbEntry.BitformatEnum.FractSigned) ||
@@ -1439,8 +1439,6 @@ namespace AccuPocketCom
                             list.Add((byte)number);
                             break;
                         }
-                    // Fract is not in the format list checked above, so this case is never reached
-                    // with the shown check.
                     case TagDbEntry.BitformatEnum.Fract:
                         {
                             if (val < 0)

@@ -97,13 +97,14 @@ namespace AccuPocketCom
         }
 
         /// <summary>
-        /// retryCounter is compared but never changed here, so this branch keeps resending for as
-        /// long as it is reached.
+        /// Resends the current command up to three times; retryCounter starts afresh when an update
+        /// starts and when an answer to the current command arrives.
         /// </summary>
         void timeoutTimer_Tick(object sender, EventArgs e)
         {
             if (retryCounter < 3)
             {
+                retryCounter++;
                 // The log text is built but not written anywhere.
                 string logtext = "timeout timer retry to send: " + currentCommand.ToString();
                 if (currentCommand == Commands.APP_DATA)
@@ -153,7 +154,7 @@ namespace AccuPocketCom
             else
             {
                 data = null;
-                RaiseStatusEvent(0, "invalid file!", true, false);
+                RaiseStatusEvent(0, "invalid stream!", true, false);
             }
             RaiseReadyToProgrammEvent(isDataLoaded());
             return isDataLoaded();
@@ -175,7 +176,7 @@ namespace AccuPocketCom
             {
                 data = null;
                 // This branch is taken when the file path does not exist.
-                RaiseStatusEvent(0, "invalid stream!", true, false);
+                RaiseStatusEvent(0, "invalid file!", true, false);
             }
             RaiseReadyToProgrammEvent(isDataLoaded());
             return isDataLoaded();
@@ -224,6 +225,7 @@ namespace AccuPocketCom
             }
             startTime = DateTime.Now;
             updateRunning = true;
+            retryCounter = 0;
             // Progress runs 1 to 6 for the setup commands, 6 to 100 for page writes and 100 at
             // finish.
             percent = 1;
@@ -276,6 +278,7 @@ namespace AccuPocketCom
             {
                 if (msg.Command == currentCommand)
                 {
+                    retryCounter = 0;
                     // BUSY only re-arms polling so the same request is sent again.
                     if (msg.Status != Status.BUSY)
                     {

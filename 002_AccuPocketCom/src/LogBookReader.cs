@@ -72,24 +72,25 @@ namespace AccuPocketCom
 
                 // Only an OK reply for the expected block is stored, so duplicates and late blocks
                 // are dropped and order is preserved.
-                if ((rxd.Status == Result.STATUS_OK) && (rxd.BlockNumber == currentNb))
+                if ((rxd.Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO) && (rxd.BlockNumber == currentNb))
                 {
                     list.AddRange(rxd.Entrys);
                     currentNb++;
                 }
                 
-                // 93 blocks; 0.93*n is only an approximate percentage, e.g. 46 blocks read gives
-                // 42.78, 93 gives 86.49.
+                // Progress is the share of the 93 blocks read, e.g. 46 blocks read gives 49.46,
+                // 93 gives 100.
+                double percent = 100.0 * currentNb / LogBook.MaxBlocks;
                 if (currentNb >= 93) //read all pages (0-92)
                 {
                     rqtimer.Enabled = false;
                     requestIsRunning = false;
-                    LogBookRequestStatusD(false, 0.93*currentNb);
+                    LogBookRequestStatusD(false, percent);
                     LogBookRequestCompleteD(list.ToArray());
                 }
                 else
                 {
-                    LogBookRequestStatusD(true, 0.93 * currentNb);
+                    LogBookRequestStatusD(true, percent);
                 }
             }
         }

@@ -323,7 +323,7 @@ namespace AccuPocketCom
                         Int32 val = BitConverter.ToInt32(data, 0);
                         // One tick is 100 ns, so each 10 ms step is 100000 ticks; e.g. 3 steps
                         // give 30 ms.
-                        TimeSpan retval = new TimeSpan((long)val * 10 * 100000);
+                        TimeSpan retval = new TimeSpan((long)val * 100000);
                         return retval;
                     }
                     break;

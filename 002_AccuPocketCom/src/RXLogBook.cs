@@ -145,8 +145,8 @@ namespace AccuPocketCom
                         int minute  = (int)((tmp >> 6)  & 0x3f);        // 6 bit
                         int second  = (int)( tmp & 0x3f);               // 6 bit
                         DateTime logentryDateTime;
-                        // The check lets through days that do not exist in the month, such as 31
-                        // in a 30-day month, and the DateTime constructor throws on those.
+                        // The check refuses days that do not exist in the month, such as 31 in a
+                        // 30-day month, on which the DateTime constructor would throw.
                         if (datetimeCheck(year, month, day, hour, minute, second))
                         {
                             logentryDateTime = new DateTime(year, month, day, hour, minute, second);
@@ -178,7 +178,7 @@ namespace AccuPocketCom
         bool datetimeCheck(int year, int month, int day, int hour, int minute, int second)
         {
             if (month < 1 || month > 12 ||
-                day < 1 || day > 31 ||
+                day < 1 || day > DateTime.DaysInMonth(year, month) ||
                 hour > 23 || minute > 59 || second > 59
                 )
             {

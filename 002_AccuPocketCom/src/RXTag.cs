@@ -36,8 +36,9 @@ namespace AccuPocketCom
             this.description = description;
             this.status = status;
             // A value that is an object array marks the tag as a container, so callers can tell
-            // composite values from single ones.
-            if (value is object[])
+            // composite values from single ones. The type is compared exactly, because a string
+            // array (a device list) also passes "is object[]".
+            if (value != null && value.GetType() == typeof(object[]))
             {
                 isContainer = true;
             }

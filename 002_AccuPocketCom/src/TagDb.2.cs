@@ -22,7 +22,7 @@ namespace AccuPocketCom
 			// Argument order used by every entry: name, unit, description, bit format, a
 			// format-dependent number, access rights, functional groups, display format string,
 			// and optionally an array of sub-entries.
-			TagDb.entry.Add(1, new TagDbEntry("Systemtime", "ms", "Ontime in [ms]", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(1, new TagDbEntry("Systemtime", "ms", "Ontime in [ms]", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
@@ -282,7 +282,7 @@ namespace AccuPocketCom
 			// new ModulEnum[1] is a one-element array holding the enum's default value, not an
 			// empty group list. Tags built this way (58, 63, 73-81, 120, 151, 155) all fall into
 			// that same default group.
-			TagDb.entry.Add(58, new TagDbEntry("AktivErrors", "", "shows the first 10 aktiv errors", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(58, new TagDbEntry("AktivErrors", "", "shows the first 10 aktiv errors", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
 			TagDb.entry.Add(59, new TagDbEntry("Supply15VuV", "V", "defines the 15V Supply undervoltage level to turn off powersource", TagDbEntry.BitformatEnum.Fract, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Machine
@@ -318,8 +318,8 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			// UByte2 with 0 is used for plain 16-bit counts and times shown as integers.
-			TagDb.entry.Add(68, new TagDbEntry("AutoShutDownTime", "s", "delay time before machine shutdown", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			// UInt16 with 0 is used for plain 16-bit counts and times shown as integers.
+			TagDb.entry.Add(68, new TagDbEntry("AutoShutDownTime", "s", "delay time before machine shutdown", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, "0"));
@@ -341,18 +341,18 @@ namespace AccuPocketCom
 			}, "0"));
 			// Write-only tag. It has no readable value, so anything that polls tags must skip
 			// Write permission.
-			TagDb.entry.Add(73, new TagDbEntry("set_Scope", "", "set scope settings (channel, trigger,...)", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Write, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(73, new TagDbEntry("set_Scope", "", "set scope settings (channel, trigger,...)", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Write, new TagDbEntry.ModulEnum[1], ""));
 			// Scope data is split over ids 74 to 81, one tag per part. The description text of all
 			// eight reads "part 0", so the part number comes from the name and id, not from the
 			// description.
-			TagDb.entry.Add(74, new TagDbEntry("get_Scope_Data_Part0", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(75, new TagDbEntry("get_Scope_Data_Part1", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(76, new TagDbEntry("get_Scope_Data_Part2", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(77, new TagDbEntry("get_Scope_Data_Part3", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(78, new TagDbEntry("get_Scope_Data_Part4", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(79, new TagDbEntry("get_Scope_Data_Part5", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(80, new TagDbEntry("get_Scope_Data_Part6", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(81, new TagDbEntry("get_Scope_Data_Part7", "", "get scope data part 0", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(74, new TagDbEntry("get_Scope_Data_Part0", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(75, new TagDbEntry("get_Scope_Data_Part1", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(76, new TagDbEntry("get_Scope_Data_Part2", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(77, new TagDbEntry("get_Scope_Data_Part3", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(78, new TagDbEntry("get_Scope_Data_Part4", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(79, new TagDbEntry("get_Scope_Data_Part5", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(80, new TagDbEntry("get_Scope_Data_Part6", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(81, new TagDbEntry("get_Scope_Data_Part7", "", "get scope data part 0", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[1], ""));
 			TagDb.entry.Add(82, new TagDbEntry("Iin", "A", "calculated Inputcurrent", TagDbEntry.BitformatEnum.Fract, 8, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
@@ -425,10 +425,10 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, "0"));
-			// The TIG pulse frequency uses Int8 with 0, while the stick pulse frequency at id 86
+			// The TIG pulse frequency uses Int16_0_01 with 0, while the stick pulse frequency at id 86
 			// uses Fract with 8. Both show "0.00", so the same display format hides two different
 			// raw encodings.
-			TagDb.entry.Add(100, new TagDbEntry("PulsFrequency", "Hz", "defines the puls frequency", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(100, new TagDbEntry("PulsFrequency", "Hz", "defines the puls frequency", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, "0.00"));
@@ -452,9 +452,9 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.EmodeCEL_process
 			}, "0"));
-			// Composite tag: UByte16 with an array of sub-entries. Each Bool1Bit sub-entry's
+			// Composite tag: Container with an array of sub-entries. Each Bool1Bit sub-entry's
 			// number is its bit index in the combined value, counted from 0.
-			TagDb.entry.Add(106, new TagDbEntry("AccuStatus", "", "shows accu status flags", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(106, new TagDbEntry("AccuStatus", "", "shows accu status flags", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
@@ -783,35 +783,34 @@ namespace AccuPocketCom
 			// The parent's number (here 2) differs from its children's numbers. In composite tags
 			// the parent number and the sub-entry numbers are set independently, so neither should
 			// be inferred from the other.
-			TagDb.entry.Add(107, new TagDbEntry("Currents", "A", "accupack currents", TagDbEntry.BitformatEnum.UByte16, 2, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(107, new TagDbEntry("Currents", "A", "accupack currents", TagDbEntry.BitformatEnum.Container, 2, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0.00", new TagDbEntry[]
 			{
-				new TagDbEntry("Icharge", "A", "accupack charge current", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Icharge", "A", "accupack charge current", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0.00"),
-				new TagDbEntry("Iout", "A", "accupack output current", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Iout", "A", "accupack output current", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0.00"),
-				new TagDbEntry("MeanIdischarge", "A", "lifetime averange battery discharge current", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("MeanIdischarge", "A", "lifetime averange battery discharge current", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("MeanIcharge", "A", "lifetime averange battery charge current", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("MeanIcharge", "A", "lifetime averange battery charge current", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00")
 			}));
-			// Int with 0 and a two-decimal display. Any scaling to volts is done outside this
-			// table.
-			TagDb.entry.Add(108, new TagDbEntry("Upack", "V", "accupack voltage", TagDbEntry.BitformatEnum.Int, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			// UInt16_0_01 with 0 and a two-decimal display: the raw value counts hundredths of a volt.
+			TagDb.entry.Add(108, new TagDbEntry("Upack", "V", "accupack voltage", TagDbEntry.BitformatEnum.UInt16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0.00"));
-			TagDb.entry.Add(109, new TagDbEntry("TempAccu", "°C", "accupack temperatures", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(109, new TagDbEntry("TempAccu", "°C", "accupack temperatures", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0.0", new TagDbEntry[]
@@ -831,74 +830,74 @@ namespace AccuPocketCom
 			}));
 			// The sub-entries are listed in the order they occupy the composite value. Reordering
 			// them would reassign the readings to different names.
-			TagDb.entry.Add(110, new TagDbEntry("Capacities", "mAh", "accupack capacities", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(110, new TagDbEntry("Capacities", "mAh", "accupack capacities", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("Qremaining", "mAh", "remaining capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Qremaining", "mAh", "remaining capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("Qfullcharge", "mAh", "full charge capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Qfullcharge", "mAh", "full charge capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("Qdesign", "mAh", "design capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Qdesign", "mAh", "design capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			TagDb.entry.Add(111, new TagDbEntry("Cyclecounts", "", "accupack cyclecounts", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(111, new TagDbEntry("Cyclecounts", "", "accupack cyclecounts", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("CntDischarge", "", "discharge cycle count", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntDischarge", "", "discharge cycle count", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntAfterLearn", "", "cycles after learn", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntAfterLearn", "", "cycles after learn", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntLearn", "", "learning cycle count", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntLearn", "", "learning cycle count", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntFullCharged", "", "full charge count", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntFullCharged", "", "full charge count", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			// Hex16 sub-entries display raw hexadecimal version words instead of scaled numbers.
-			TagDb.entry.Add(112, new TagDbEntry("AccuVersion", "", "accupack version information", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			// AccuVersionInfo sub-entries decode their two bytes as a major.minor version.
+			TagDb.entry.Add(112, new TagDbEntry("AccuVersion", "", "accupack version information", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "", new TagDbEntry[]
 			{
-				new TagDbEntry("AccuHardware", "", "accu hardware version", TagDbEntry.BitformatEnum.Hex16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("AccuHardware", "", "accu hardware version", TagDbEntry.BitformatEnum.AccuVersionInfo, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, ""),
-				new TagDbEntry("AccuFirmware", "", "accu firmware version", TagDbEntry.BitformatEnum.Hex16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("AccuFirmware", "", "accu firmware version", TagDbEntry.BitformatEnum.AccuVersionInfo, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "")
 			}));
-			TagDb.entry.Add(113, new TagDbEntry("SerialNbBMZ", "", "accupack BMZ-serialnumber", TagDbEntry.BitformatEnum.Hex, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(113, new TagDbEntry("SerialNbBMZ", "", "accupack BMZ-serialnumber", TagDbEntry.BitformatEnum.UInt64, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0"));
-			TagDb.entry.Add(114, new TagDbEntry("SerialNbFSM", "", "accupack FSM-serialnumber", TagDbEntry.BitformatEnum.Hex, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(114, new TagDbEntry("SerialNbFSM", "", "accupack FSM-serialnumber", TagDbEntry.BitformatEnum.UInt64, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0"));
-			TagDb.entry.Add(115, new TagDbEntry("AccuProductionDate", "", "accupack production date", TagDbEntry.BitformatEnum.Date2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(115, new TagDbEntry("AccuProductionDate", "", "accupack production date", TagDbEntry.BitformatEnum.AccuProductionDate, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, ""));
-			TagDb.entry.Add(116, new TagDbEntry("TempAccuMin", "°C", "accupack minimum temperatures", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(116, new TagDbEntry("TempAccuMin", "°C", "accupack minimum temperatures", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0.0", new TagDbEntry[]
@@ -916,7 +915,7 @@ namespace AccuPocketCom
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.0")
 			}));
-			TagDb.entry.Add(117, new TagDbEntry("TempAccuMax", "°C", "accupack maximum temperatures", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(117, new TagDbEntry("TempAccuMax", "°C", "accupack maximum temperatures", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0.0", new TagDbEntry[]
@@ -934,120 +933,120 @@ namespace AccuPocketCom
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.0")
 			}));
-			TagDb.entry.Add(118, new TagDbEntry("AccuErrorcounters", "", "accupack error counters", TagDbEntry.BitformatEnum.UByte16, 10, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(118, new TagDbEntry("AccuErrorcounters", "", "accupack error counters", TagDbEntry.BitformatEnum.Container, 10, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("CntOTCellCharge", "", "count of cell over temperature while charging", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntOTCellCharge", "", "count of cell over temperature while charging", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntUTCellCharge", "", "count of cell under temperature while charging", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntUTCellCharge", "", "count of cell under temperature while charging", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntOVoltagePack", "", "count of pack over voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntOVoltagePack", "", "count of pack over voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntOVoltageCell", "", "count of cell over voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntOVoltageCell", "", "count of cell over voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntOTFET", "", "count of FET over temperature", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntOTFET", "", "count of FET over temperature", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntUVoltagePack", "", "count of pack under voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntUVoltagePack", "", "count of pack under voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntUVoltageCell", "", "count of cell under voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntUVoltageCell", "", "count of cell under voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntOCurrentCharge", "", "count of over current while charging", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntOCurrentCharge", "", "count of over current while charging", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntCellDisbalance", "", "count of Udelta cell voltage errors", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntCellDisbalance", "", "count of Udelta cell voltage errors", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("CntDischargeUtemp", "", "under temperature discharge cycle count", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("CntDischargeUtemp", "", "under temperature discharge cycle count", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			// Every cell voltage sub-entry uses UByte2 with 1, unlike the other UByte2 children,
+			// Every cell voltage sub-entry uses UInt16 with 1, unlike the other UInt16 children,
 			// which use 0.
-			TagDb.entry.Add(119, new TagDbEntry("Ucells", "mV", "accu cell voltages", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(119, new TagDbEntry("Ucells", "mV", "accu cell voltages", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("Ucell1", "mV", "accu cell 1 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell1", "mV", "accu cell 1 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell2", "mV", "accu cell 2 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell2", "mV", "accu cell 2 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell3", "mV", "accu cell 3 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell3", "mV", "accu cell 3 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell4", "mV", "accu cell 4 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell4", "mV", "accu cell 4 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell5", "mV", "accu cell 5 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell5", "mV", "accu cell 5 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell6", "mV", "accu cell 6 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell6", "mV", "accu cell 6 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell7", "mV", "accu cell 7 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell7", "mV", "accu cell 7 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell8", "mV", "accu cell 8 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell8", "mV", "accu cell 8 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell9", "mV", "accu cell 9 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell9", "mV", "accu cell 9 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell10", "mV", "accu cell 10 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell10", "mV", "accu cell 10 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell11", "mV", "accu cell 11 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell11", "mV", "accu cell 11 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell12", "mV", "accu cell 12 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell12", "mV", "accu cell 12 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell13", "mV", "accu cell 13 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell13", "mV", "accu cell 13 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell14", "mV", "accu cell 14 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell14", "mV", "accu cell 14 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell15", "mV", "accu cell 15 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell15", "mV", "accu cell 15 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0"),
-				new TagDbEntry("Ucell16", "mV", "accu cell 16 voltage", TagDbEntry.BitformatEnum.UByte2, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ucell16", "mV", "accu cell 16 voltage", TagDbEntry.BitformatEnum.UInt16, 1, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.RealValues
 				}, "0")
@@ -1080,33 +1079,33 @@ namespace AccuPocketCom
 			}, "0.0"));
 			// A ReadWrite composite: the parent and all children are writable, so a write has to
 			// rebuild the full combined value from every sub-entry.
-			TagDb.entry.Add(127, new TagDbEntry("GGPro Parameter", "", "accupack GGPro parameter", TagDbEntry.BitformatEnum.UByte16, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(127, new TagDbEntry("GGPro Parameter", "", "accupack GGPro parameter", TagDbEntry.BitformatEnum.Container, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("InternalR", "mΩ", "internal cell resistance", TagDbEntry.BitformatEnum.Int8, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("InternalR", "mΩ", "internal cell resistance", TagDbEntry.BitformatEnum.Int16_0_01, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("EDV1", "mV", "nearly discharged voltage level", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("EDV1", "mV", "nearly discharged voltage level", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("EDV0", "mV", "fully discharged voltage level", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("EDV0", "mV", "fully discharged voltage level", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("EDVCutOff", "mV", "U_zelle_dsg_off ???", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("EDVCutOff", "mV", "U_zelle_dsg_off ???", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			TagDb.entry.Add(128, new TagDbEntry("DebugValue0", "", "debug value is used for debuging", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(128, new TagDbEntry("DebugValue0", "", "debug value is used for debuging", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0"));
-			TagDb.entry.Add(129, new TagDbEntry("DebugValue1", "", "debug value is used for debuging", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(129, new TagDbEntry("DebugValue1", "", "debug value is used for debuging", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0"));
@@ -1122,21 +1121,21 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			TagDb.entry.Add(133, new TagDbEntry("CellDiff Parameter", "", "cell difference parameter", TagDbEntry.BitformatEnum.UByte16, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(133, new TagDbEntry("CellDiff Parameter", "", "cell difference parameter", TagDbEntry.BitformatEnum.Container, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("dUz_max", "mV", "cell difference max", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("dUz_max", "mV", "cell difference max", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0"),
-				new TagDbEntry("dUz_min", "mV", "cell difference min", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("dUz_min", "mV", "cell difference min", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			TagDb.entry.Add(134, new TagDbEntry("Temp. Boundary Values", "", "temperature boundary parameters", TagDbEntry.BitformatEnum.UByte16, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(134, new TagDbEntry("Temp. Boundary Values", "", "temperature boundary parameters", TagDbEntry.BitformatEnum.Container, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
@@ -1161,7 +1160,7 @@ namespace AccuPocketCom
 			// Only the Valid child is read-only inside a ReadWrite composite, so a writer must
 			// skip it. The child descriptions give the allowed ranges, for example seconds 0-59,
 			// month 1-12 and year 0-99.
-			TagDb.entry.Add(135, new TagDbEntry("BMS_DateTime", "", "BMS current date and time", TagDbEntry.BitformatEnum.UByte16, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(135, new TagDbEntry("BMS_DateTime", "", "BMS current date and time", TagDbEntry.BitformatEnum.Container, 4, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
@@ -1199,39 +1198,39 @@ namespace AccuPocketCom
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0")
 			}));
-			TagDb.entry.Add(136, new TagDbEntry("BatNotLow", "%", "capacity to clear low bat error", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(136, new TagDbEntry("BatNotLow", "%", "capacity to clear low bat error", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, "0"));
 			// The names Qdesign, Qfullcharge and Qremaining also appear as read-only children of
 			// id 110. These standalone ids 137-139 are the writable ones.
-			TagDb.entry.Add(137, new TagDbEntry("Qdesign", "mAh", "design capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(137, new TagDbEntry("Qdesign", "mAh", "design capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0"));
-			TagDb.entry.Add(138, new TagDbEntry("Qfullcharge", "mAh", "full charge capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(138, new TagDbEntry("Qfullcharge", "mAh", "full charge capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0"));
-			TagDb.entry.Add(139, new TagDbEntry("Qremaining", "mAh", "remaining capacity", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(139, new TagDbEntry("Qremaining", "mAh", "remaining capacity", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0"));
-			// UByte_ is used for the three-way state tags (process or machine controlled, ON, OFF)
+			// AutoOnOff is used for the three-way state tags (process or machine controlled, ON, OFF)
 			// at ids 140 and 152.
-			TagDb.entry.Add(140, new TagDbEntry("ValveState", "", "valve is conrolled by process or set to ON or set to OFF", TagDbEntry.BitformatEnum.UByte_, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(140, new TagDbEntry("ValveState", "", "valve is conrolled by process or set to ON or set to OFF", TagDbEntry.BitformatEnum.AutoOnOff, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			TagDb.entry.Add(141, new TagDbEntry("TigWeldTime", "ms", "TIG welding time", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(141, new TagDbEntry("TigWeldTime", "ms", "TIG welding time", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(142, new TagDbEntry("StickWeldTime", "ms", "stick welding time", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(142, new TagDbEntry("StickWeldTime", "ms", "stick welding time", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(143, new TagDbEntry("CELWeldTime", "ms", "CEL welding time", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(143, new TagDbEntry("CELWeldTime", "ms", "CEL welding time", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
@@ -1255,135 +1254,134 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.EmodeCEL_process
 			}, ""));
-			TagDb.entry.Add(149, new TagDbEntry("Datamatrix_powersource", "", "return productioncode of powersource PCB", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(149, new TagDbEntry("Datamatrix_powersource", "", "return productioncode of powersource PCB", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(150, new TagDbEntry("Datamatrix_ui", "", "return productioncode of ui PCB", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(150, new TagDbEntry("Datamatrix_ui", "", "return productioncode of ui PCB", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
 			// Write-only. The description says 0 resets the current process and 1 resets
 			// everything.
 			TagDb.entry.Add(151, new TagDbEntry("FactoryDefault", "", "set factory default (0) current process only, (1) set all to default", TagDbEntry.BitformatEnum.UByte, 0, TagDbEntry.PermissionEnum.Write, new TagDbEntry.ModulEnum[1], ""));
-			TagDb.entry.Add(152, new TagDbEntry("FanState", "", "fan is conrolled by machine or set to ON or set to OFF", TagDbEntry.BitformatEnum.UByte_, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(152, new TagDbEntry("FanState", "", "fan is conrolled by machine or set to ON or set to OFF", TagDbEntry.BitformatEnum.AutoOnOff, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			// Each serial-number child uses UByte16_, the same composite format with a trailing
-			// underscore, so every child is decoded as a composite of its own.
-			TagDb.entry.Add(153, new TagDbEntry("MachineSerialNumber", "", "get all possible machine serial numbers", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			// Each serial-number child is a ULong32, an unsigned 32-bit number.
+			TagDb.entry.Add(153, new TagDbEntry("MachineSerialNumber", "", "get all possible machine serial numbers", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("MachineSerialNumberFromAccu", "", "machineserialnumber from accu", TagDbEntry.BitformatEnum.UByte16_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("MachineSerialNumberFromAccu", "", "machineserialnumber from accu", TagDbEntry.BitformatEnum.ULong32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0"),
-				new TagDbEntry("MachineSerialNumberFromUI", "", "machineserialnumber from UI", TagDbEntry.BitformatEnum.UByte16_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("MachineSerialNumberFromUI", "", "machineserialnumber from UI", TagDbEntry.BitformatEnum.ULong32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0"),
-				new TagDbEntry("MachineSerialNumberFromPowerSource", "", "machineserialnumber from powersource", TagDbEntry.BitformatEnum.UByte16_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("MachineSerialNumberFromPowerSource", "", "machineserialnumber from powersource", TagDbEntry.BitformatEnum.ULong32, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0")
 			}));
-			TagDb.entry.Add(154, new TagDbEntry("AccuMaxRatings", "", "absolute maximum accu ratings", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(154, new TagDbEntry("AccuMaxRatings", "", "absolute maximum accu ratings", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("AccuUdeltamax", "mV", "maximum difference between highes and lowest cell voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("AccuUdeltamax", "mV", "maximum difference between highes and lowest cell voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0"),
-				new TagDbEntry("AccuUmax", "mV", "maximum cell voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("AccuUmax", "mV", "maximum cell voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0"),
-				new TagDbEntry("AccuUmin", "mV", "minimal cell voltage", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("AccuUmin", "mV", "minimal cell voltage", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "0")
 			}));
-			TagDb.entry.Add(155, new TagDbEntry("WriteMachineSerialNumber", "", "set machine serial number", TagDbEntry.BitformatEnum.Int32, 0, TagDbEntry.PermissionEnum.Write, new TagDbEntry.ModulEnum[1], ""));
+			TagDb.entry.Add(155, new TagDbEntry("WriteMachineSerialNumber", "", "set machine serial number", TagDbEntry.BitformatEnum.UByteArray, 0, TagDbEntry.PermissionEnum.Write, new TagDbEntry.ModulEnum[1], ""));
 			TagDb.entry.Add(156, new TagDbEntry("SerialNumberWriteLeft", "", "get the number of how many serialnumber rewrites are possible", TagDbEntry.BitformatEnum.UByte, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(157, new TagDbEntry("MachineType", "", "get machinetype", TagDbEntry.BitformatEnum.Int_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(157, new TagDbEntry("MachineType", "", "get machinetype", TagDbEntry.BitformatEnum.MachineType, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			// The resistance children use Int with 1 and are all ReadWrite, matching the parent.
-			TagDb.entry.Add(158, new TagDbEntry("Ri", "mΩ", "accu internal cell resistors", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			// The resistance children use UInt16_0_01 with 1 and are all ReadWrite, matching the parent.
+			TagDb.entry.Add(158, new TagDbEntry("Ri", "mΩ", "accu internal cell resistors", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, "0.00", new TagDbEntry[]
 			{
-				new TagDbEntry("Ri1", "mΩ", "accu internal cell 1 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri1", "mΩ", "accu internal cell 1 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri2", "mΩ", "accu internal cell 2 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri2", "mΩ", "accu internal cell 2 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri3", "mΩ", "accu internal cell 3 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri3", "mΩ", "accu internal cell 3 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri4", "mΩ", "accu internal cell 4 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri4", "mΩ", "accu internal cell 4 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri5", "mΩ", "accu internal cell 5 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri5", "mΩ", "accu internal cell 5 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri6", "mΩ", "accu internal cell 6 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri6", "mΩ", "accu internal cell 6 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri7", "mΩ", "accu internal cell 7 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri7", "mΩ", "accu internal cell 7 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri8", "mΩ", "accu internal cell 8 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri8", "mΩ", "accu internal cell 8 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri9", "mΩ", "accu internal cell 9 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri9", "mΩ", "accu internal cell 9 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri10", "mΩ", "accu internal cell 10 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri10", "mΩ", "accu internal cell 10 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri11", "mΩ", "accu internal cell 11 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri11", "mΩ", "accu internal cell 11 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri12", "mΩ", "accu internal cell 12 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri12", "mΩ", "accu internal cell 12 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri13", "mΩ", "accu internal cell 13 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri13", "mΩ", "accu internal cell 13 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri14", "mΩ", "accu internal cell 14 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri14", "mΩ", "accu internal cell 14 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri15", "mΩ", "accu internal cell 15 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri15", "mΩ", "accu internal cell 15 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00"),
-				new TagDbEntry("Ri16", "mΩ", "accu internal cell 16 resistor", TagDbEntry.BitformatEnum.Int, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("Ri16", "mΩ", "accu internal cell 16 resistor", TagDbEntry.BitformatEnum.UInt16_0_01, 1, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.AccuPack
 				}, "0.00")
@@ -1392,9 +1390,9 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.AccuPack
 			}, ""));
-			// Bit 32 of this composite is a UByte2 value (RotEncValue), not a flag. For a
+			// Bit 32 of this composite is a UInt16 value (RotEncValue), not a flag. For a
 			// non-Bool1Bit child the number is a starting offset.
-			TagDb.entry.Add(160, new TagDbEntry("UITestStatus", "", "UI test status register", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(160, new TagDbEntry("UITestStatus", "", "UI test status register", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "", new TagDbEntry[]
@@ -1527,7 +1525,7 @@ namespace AccuPocketCom
 				{
 					TagDbEntry.ModulEnum.Info
 				}, ""),
-				new TagDbEntry("RotEncValue", "", "current rotary encoder value", TagDbEntry.BitformatEnum.UByte2, 32, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("RotEncValue", "", "current rotary encoder value", TagDbEntry.BitformatEnum.UInt16, 32, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "")
@@ -1593,11 +1591,11 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.EDTest
 			}, "0.0"));
-			TagDb.entry.Add(176, new TagDbEntry("UpackCharge", "V", "accupack charge voltage", TagDbEntry.BitformatEnum.Int, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(176, new TagDbEntry("UpackCharge", "V", "accupack charge voltage", TagDbEntry.BitformatEnum.UInt16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0.00"));
-			TagDb.entry.Add(177, new TagDbEntry("UpackUncorrected", "V", "uncorrected accupack voltage", TagDbEntry.BitformatEnum.Int, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(177, new TagDbEntry("UpackUncorrected", "V", "uncorrected accupack voltage", TagDbEntry.BitformatEnum.UInt16_0_01, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.RealValues
 			}, "0.00"));
@@ -1609,21 +1607,21 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Emode_system
 			}, "0.0"));
-			TagDb.entry.Add(180, new TagDbEntry("supportedVersions", "", "get all supported versions of bootloader and firmware", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(180, new TagDbEntry("supportedVersions", "", "get all supported versions of bootloader and firmware", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("BL_FW_Version_min", "", "bootloader accepts at least given firmware version or higher", TagDbEntry.BitformatEnum.Hex_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("BL_FW_Version_min", "", "bootloader accepts at least given firmware version or higher", TagDbEntry.BitformatEnum.Version32Bit, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, ""),
-				new TagDbEntry("FW_BL_Version_min", "", "firmware accepts at least given bootloader version or higher", TagDbEntry.BitformatEnum.Hex_, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("FW_BL_Version_min", "", "firmware accepts at least given bootloader version or higher", TagDbEntry.BitformatEnum.Version32Bit, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "")
 			}));
-			TagDb.entry.Add(181, new TagDbEntry("DeviceList", "", "get supported device types by firmware", TagDbEntry.BitformatEnum.Devices, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(181, new TagDbEntry("DeviceList", "", "get supported device types by firmware", TagDbEntry.BitformatEnum.DeviceList, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
@@ -1639,13 +1637,13 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			// UByte_8_ with 19 is specific to this single tag. What the 19 means depends on how
+			// TBusDeviceType with 19 is specific to this single tag. What the 19 means depends on how
 			// that format is handled.
-			TagDb.entry.Add(185, new TagDbEntry("TBusDevice", "", "torch device information", TagDbEntry.BitformatEnum.UByte_8_, 19, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(185, new TagDbEntry("TBusDevice", "", "torch device information", TagDbEntry.BitformatEnum.TBusDeviceType, 19, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(186, new TagDbEntry("HybridWeldTime", "ms", "hybrid welding time", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(186, new TagDbEntry("HybridWeldTime", "ms", "hybrid welding time", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
@@ -1659,29 +1657,29 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Info
 			}, ""));
-			TagDb.entry.Add(189, new TagDbEntry("TempOperatingHours", "", "get temperature depend opertaing hours", TagDbEntry.BitformatEnum.UByte16, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(189, new TagDbEntry("TempOperatingHours", "", "get temperature depend opertaing hours", TagDbEntry.BitformatEnum.Container, 3, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "0", new TagDbEntry[]
 			{
-				new TagDbEntry("ColdOperatingHours", "", "operating hours with cold battery (summary over all operating modes)", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("ColdOperatingHours", "", "operating hours with cold battery (summary over all operating modes)", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, ""),
-				new TagDbEntry("HotOperatingHours", "", "operating hours with hot battery (summary over all operating modes)", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("HotOperatingHours", "", "operating hours with hot battery (summary over all operating modes)", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, ""),
-				new TagDbEntry("NormalOperatingHours", "", "operating hours with normal tempered battery (summary over all operating modes)", TagDbEntry.BitformatEnum.UByte4, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+				new TagDbEntry("NormalOperatingHours", "", "operating hours with normal tempered battery (summary over all operating modes)", TagDbEntry.BitformatEnum.Time10ms, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 				{
 					TagDbEntry.ModulEnum.Info
 				}, "")
 			}));
-			TagDb.entry.Add(190, new TagDbEntry("ColdErrorCnt", "", "number of counted cold errors", TagDbEntry.BitformatEnum.UByte2, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(190, new TagDbEntry("ColdErrorCnt", "", "number of counted cold errors", TagDbEntry.BitformatEnum.UInt16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "0"));
-			TagDb.entry.Add(191, new TagDbEntry("TorchButtons", "", "shows torch button states", TagDbEntry.BitformatEnum.UByte16, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(191, new TagDbEntry("TorchButtons", "", "shows torch button states", TagDbEntry.BitformatEnum.Container, 0, TagDbEntry.PermissionEnum.Read, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Info
 			}, "0", new TagDbEntry[]
@@ -1751,9 +1749,9 @@ namespace AccuPocketCom
 					TagDbEntry.ModulEnum.Info
 				}, "")
 			}));
-			// TorchTriggerMode is its own format. The description lists Off, 2t and 4t as the
+			// Off2t4t is its own format. The description lists Off, 2t and 4t as the
 			// allowed settings.
-			TagDb.entry.Add(192, new TagDbEntry("TriggerMode", "", "Off = no guntrigger in use, 2t = two-stroke-trigger, 4t = four-stroke-trigger", TagDbEntry.BitformatEnum.TorchTriggerMode, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(192, new TagDbEntry("TriggerMode", "", "Off = no guntrigger in use, 2t = two-stroke-trigger, 4t = four-stroke-trigger", TagDbEntry.BitformatEnum.Off2t4t, 0, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, ""));
@@ -1761,17 +1759,17 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.Machine
 			}, ""));
-			// UByte2 with 8 is unusual: ids 194-196 are the only UByte2 entries with a non-zero
+			// UInt16 with 8 is unusual: ids 194-196 are the only UInt16 entries with a non-zero
 			// number. The current percentage is stored with that number applied.
-			TagDb.entry.Add(194, new TagDbEntry("I_start", "%", "percent by current value that will be set within the start currend step", TagDbEntry.BitformatEnum.UByte2, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(194, new TagDbEntry("I_start", "%", "percent by current value that will be set within the start currend step", TagDbEntry.BitformatEnum.UInt16, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, "0"));
-			TagDb.entry.Add(195, new TagDbEntry("I_end", "%", "percent by current value that will be set within the end currend step", TagDbEntry.BitformatEnum.UByte2, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(195, new TagDbEntry("I_end", "%", "percent by current value that will be set within the end currend step", TagDbEntry.BitformatEnum.UInt16, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, "0"));
-			TagDb.entry.Add(196, new TagDbEntry("I_reduced", "%", "percent by current value that will be set within the reduced current step", TagDbEntry.BitformatEnum.UByte2, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
+			TagDb.entry.Add(196, new TagDbEntry("I_reduced", "%", "percent by current value that will be set within the reduced current step", TagDbEntry.BitformatEnum.UInt16, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
 				TagDbEntry.ModulEnum.Tig_process
 			}, "0"));

@@ -24,7 +24,7 @@ namespace AccuPocketCom
         /// </summary>
         private void ValueRX(AccuPTalk.ConnectionStatus status, RXTag tag)
         {
-            if (status == AccuPTalk.ConnectionStatus.DISCONNECTED)
+            if (status == AccuPTalk.ConnectionStatus.offline)
             {
                 newRXTag = null;
                 waiting = false;

@@ -3,7 +3,6 @@ namespace ServiceToolAccuPocket.Content
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Navigation;
     using ServiceToolAccuPocket.ViewModel;
     using FirstFloor.ModernUI.Windows;
     using FirstFloor.ModernUI.Windows.Navigation;

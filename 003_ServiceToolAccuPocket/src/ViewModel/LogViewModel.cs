@@ -46,16 +46,16 @@ namespace ServiceToolAccuPocket.ViewModel
         }
 
         /// <summary>
-        /// A queued block is requested again, any other non-success status ends the read and is
+        /// A busy block is requested again, any other non-success status ends the read and is
         /// shown, and a successful block is added and the next one requested.
         /// </summary>
         public void LogBookReceived(RXLogBook logBook)
         {
-            if (logBook.Status == RXLogBook.LogBookStatus.QUEUED)
+            if (logBook.Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY)
             {
                 this.GetBlock(logBook.BlockNumber);
             }
-            else if (logBook.Status != RXLogBook.LogBookStatus.Success)
+            else if (logBook.Status != RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO)
             {
                 LogBookStatus = logBook.Status.ToString();
             }

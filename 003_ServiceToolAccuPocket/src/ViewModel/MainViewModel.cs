@@ -233,17 +233,17 @@ namespace ServiceToolAccuPocket.ViewModel
 
         private void AptOnDataReceived(object sender, object message)
         {
-            // Only messages with status Ok, or log books with FullBlock, are forwarded; everything
-            // else is silently dropped.
-            if (message is RXTag && ((RXTag) message).Status == RXTag.TagStatus.Ok)
+            // Only tags without error, and log books that are read or busy, are forwarded;
+            // everything else is silently dropped.
+            if (message is RXTag && ((RXTag) message).Status == RXTag.TagStatus.TAG_ERROR_NO)
             {
                 dispatcher.BeginInvoke(NewTagReceived, (RXTag)message);
             }
-            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.Ok)
+            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO)
             {
                 dispatcher.BeginInvoke(LogBookReceived, (RXLogBook)message);
             }
-            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.FullBlock)
+            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY)
             {
                 dispatcher.BeginInvoke(LogBookReceived, (RXLogBook)message);
             }

@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Threading;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AccuPocket.Tests
+{
+    /// <summary>
+    /// Starts a socat pty pair and the device stand-in of stubs/ on one end; Port is the other end.
+    /// The test process must run with the pty shim preloaded (see README).
+    /// </summary>
+    public sealed class DeviceStandIn : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "accupocket-" + Guid.NewGuid().ToString("N"));
+        readonly Process socat, device;
+        public string Port { get { return Path.Combine(dir, "host"); } }
+
+        public DeviceStandIn(int pages = 2)
+        {
+            Directory.CreateDirectory(dir);
+            string here = AppDomain.CurrentDomain.BaseDirectory;
+            socat = Start("socat", string.Format("pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/host", dir));
+            Assert(() => File.Exists(Port) && File.Exists(Path.Combine(dir, "device")), 5000);
+            device = Start("mono", string.Format("{0} {1}/device {2} {3} --pages {4}", Path.Combine(here, "AccuPocketDevice.exe"), dir,
+                Path.Combine(here, "registers.txt"), Path.Combine(here, "logbook.txt"), pages));
+            Thread.Sleep(600);
+        }
+
+        static Process Start(string file, string arguments)
+        {
+            var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardError = true };
+            Process process = Process.Start(info);
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginErrorReadLine();
+            return process;
+        }
+
+        /// <summary>
+        /// Pumps Windows Forms and WPF dispatcher messages until done gives true or the time is up.
+        /// </summary>
+        public static bool Pump(Func<bool> done, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                var frame = new DispatcherFrame();
+                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+                Dispatcher.PushFrame(frame);
+                Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        static void Assert(Func<bool> done, int milliseconds)
+        {
+            if (!Pump(done, milliseconds))
+                throw new TimeoutException("device stand-in did not start");
+        }
+
+        public void Dispose()
+        {
+            foreach (Process p in new[] { device, socat })
+            {
+                if (p != null && !p.HasExited)
+                    p.Kill();
+            }
+            Directory.Delete(dir, true);
+        }
+    }
+}
