@@ -191,8 +191,9 @@ namespace AccuPocketCom
 			try
 			{
 				// The message is passed to the UI thread first. Tags are then routed to the
-				// request worker and the public event; updater and logbook messages go only to
-				// their handler, and everything else (including null) goes to DataReceived.
+				// request worker and the public event; updater messages go only to their handler,
+				// logbook blocks go to the reader first, and everything except updater messages
+				// (including null) goes to DataReceived.
 				if ((sync != null) && (sync.Disposing == false) && (sync.IsDisposed == false) && (sync.InvokeRequired == true))
 				{
 					if (message == null)
@@ -235,7 +236,6 @@ namespace AccuPocketCom
                         {
                             this.logBookReader.AccuPDataReceivedEvent(this, message);
                         }
-                        return;
                     }
 				}
 				AccuPTalkDataReceived handler = this.DataReceived;

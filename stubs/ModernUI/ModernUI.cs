@@ -46,10 +46,9 @@ namespace FirstFloor.ModernUI.Windows.Navigation
     }
 
     /// <summary>
-    /// Tells a page that it is about to be left; setting Cancel keeps it.
+    /// Tells a page that it is about to be left.
     /// </summary>
     public class NavigatingCancelEventArgs : EventArgs
     {
-        public bool Cancel { get; set; }
     }
 }

@@ -23,20 +23,20 @@ namespace AccuPocket.Tests
         {
             Directory.CreateDirectory(dir);
             string here = AppDomain.CurrentDomain.BaseDirectory;
-            socat = Start("socat", string.Format("pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/host", dir));
+            socat = Start(string.Format("socat pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/host", dir));
             Assert(() => File.Exists(Port) && File.Exists(Path.Combine(dir, "device")), 5000);
-            device = Start("mono", string.Format("{0} {1}/device {2} {3} --pages {4}", Path.Combine(here, "AccuPocketDevice.exe"), dir,
+            device = Start(string.Format("mono {0} {1}/device {2} {3} --pages {4}", Path.Combine(here, "AccuPocketDevice.exe"), dir,
                 Path.Combine(here, "registers.txt"), Path.Combine(here, "logbook.txt"), pages));
             Thread.Sleep(600);
         }
 
-        static Process Start(string file, string arguments)
+        /// <summary>
+        /// Starts a command whose stderr goes to a file beside the ptys, so no reader of it holds a
+        /// thread of the pool.
+        /// </summary>
+        Process Start(string command)
         {
-            var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardError = true };
-            Process process = Process.Start(info);
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginErrorReadLine();
-            return process;
+            return Process.Start(new ProcessStartInfo("sh", string.Format("-c \"exec {0} 2>>{1}/stderr.log\"", command, dir)) { UseShellExecute = false });
         }
 
         /// <summary>

@@ -14,8 +14,8 @@ namespace ServiceToolAccuPocket.Controls
 			set { SetValue(UnitProperty, value); }
 		}
 		/// <summary>
-		/// Of the properties here, only Uavg has a change callback; Ucell and CellIndex changes
-		/// trigger nothing.
+		/// Uavg and Ucell have a change callback that recolors the cell; CellIndex changes trigger
+		/// nothing.
 		/// </summary>
 		public static readonly DependencyProperty UavgProperty = DependencyProperty.Register("Uavg", typeof(float), typeof(AccuCell), new FrameworkPropertyMetadata(OnUCellChanged));
 
@@ -30,7 +30,7 @@ namespace ServiceToolAccuPocket.Controls
 		private static readonly Color OutOfToleranceColor = Colors.Red;
 
 		/// <summary>
-		/// Get or sets the average cell voltage.
+		/// Get or sets the average cell voltage, in the unit of Ucell (mV).
 		/// </summary>
 		/// <value>The cell's average voltage.</value>
 		public float Uavg
@@ -77,10 +77,9 @@ namespace ServiceToolAccuPocket.Controls
 		}
 
 		/// <summary>
-		/// Ucell is an int while Uavg is a float; any comparison between the two must bring them to
-		/// the same unit first.
+		/// Ucell is an int while Uavg is a float; both are given in mV.
 		/// </summary>
-		public static readonly DependencyProperty UcellProperty = DependencyProperty.Register("Ucell", typeof(int), typeof(AccuCell), new FrameworkPropertyMetadata());
+		public static readonly DependencyProperty UcellProperty = DependencyProperty.Register("Ucell", typeof(int), typeof(AccuCell), new FrameworkPropertyMetadata(OnUCellChanged));
 		public int Ucell
 		{
 			get { return (int)GetValue(UcellProperty); }
@@ -88,10 +87,14 @@ namespace ServiceToolAccuPocket.Controls
 		}
 
 		/// <summary>
-		/// Empty callback: changing the average does not recolor the cell by itself.
+		/// Colors the cell InToleranceColor while Ucell lies within MaxTolerancePct of Uavg, else
+		/// OutOfToleranceColor.
 		/// </summary>
 		private static void OnUCellChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
+			AccuCell cell = (AccuCell)d;
+			bool inTolerance = System.Math.Abs(cell.Ucell - cell.Uavg) <= cell.Uavg * MaxTolerancePct / 100;
+			cell.BatteryColor = inTolerance ? InToleranceColor : OutOfToleranceColor;
 		}
 
 		/// <summary>

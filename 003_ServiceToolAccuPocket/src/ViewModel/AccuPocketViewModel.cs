@@ -145,24 +145,23 @@ namespace ServiceToolAccuPocket.ViewModel
                     {
                         this.FirmwareVersion = tag;
                         // The text is derived only from the ending of the version value's string
-                        // form, so a version ending in ".0" shows "official", ".1" shows
-                        // "internal", anything else "ndef.".
+                        // form, the revision: ".0" shows "internal", ".1" shows "official"
+                        // (AccuPocketFirmwareType), anything else "ndef.".
                         this.FirmwareVersionText = this.FirmwareVersion.Value.ToString();
                         if (FirmwareVersionText.EndsWith(".0"))
                         {
-                            this.FirmwareVersionText = "official";
+                            this.FirmwareVersionText = "internal";
                         }
                         else if (FirmwareVersionText.EndsWith(".1"))
                         {
-                            this.FirmwareVersionText = "internal";
+                            this.FirmwareVersionText = "official";
                         }
                         else
                         {
                             this.FirmwareVersionText = "ndef.";
                         }
-                        // Only FirmwareVersion is announced, so a binding to FirmwareVersionText
-                        // is refreshed only when a FirmwareVersion binding triggers a read.
                         RaisePropertyChanged("FirmwareVersion");
+                        RaisePropertyChanged("FirmwareVersionText");
                     }
                     break;
 

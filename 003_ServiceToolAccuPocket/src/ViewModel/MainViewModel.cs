@@ -155,10 +155,19 @@ namespace ServiceToolAccuPocket.ViewModel
                     }
                     catch (Exception e)
                     {
-                        MessageBox.Show("Please check if " + port + " is already used by another program!\nPlease close the other program and try again.", "Error opening " + port, MessageBoxButton.OK, MessageBoxImage.Error); 
+                        ShowOpenError(port);
                     }
                 }, port => port != null && IsDisconnected);
             }
+        }
+
+        /// <summary>
+        /// Apart from the connect command, so that its code needs the WPF assemblies only once a port
+        /// fails to open.
+        /// </summary>
+        static void ShowOpenError(string port)
+        {
+            MessageBox.Show("Please check if " + port + " is already used by another program!\nPlease close the other program and try again.", "Error opening " + port, MessageBoxButton.OK, MessageBoxImage.Error); 
         }
         
         public ICommand ComPortDisconnectCommand
@@ -234,18 +243,19 @@ namespace ServiceToolAccuPocket.ViewModel
         private void AptOnDataReceived(object sender, object message)
         {
             // Only tags without error, and log books that are read or busy, are forwarded;
-            // everything else is silently dropped.
+            // everything else is silently dropped. Normal is BeginInvoke's default priority; the
+            // overload that names it is also implemented by Mono's dispatcher.
             if (message is RXTag && ((RXTag) message).Status == RXTag.TagStatus.TAG_ERROR_NO)
             {
-                dispatcher.BeginInvoke(NewTagReceived, (RXTag)message);
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, NewTagReceived, (RXTag)message);
             }
             else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO)
             {
-                dispatcher.BeginInvoke(LogBookReceived, (RXLogBook)message);
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
             }
             else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY)
             {
-                dispatcher.BeginInvoke(LogBookReceived, (RXLogBook)message);
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
             }
         }
 
@@ -259,8 +269,8 @@ namespace ServiceToolAccuPocket.ViewModel
             {
                 while (IsConnected)
                 {
-                    // While log data is requested the loop skips requests and sleep, spinning
-                    // until the flag clears or the link closes.
+                    // While log data is requested the loop skips the requests but still sleeps,
+                    // so it does not spin until the flag clears or the link closes.
                     if (logdataRequested == false)
                     {
                         var values = Enum.GetValues(typeof (TagEnum));
@@ -268,8 +278,8 @@ namespace ServiceToolAccuPocket.ViewModel
                         {
                             Apt.RequestTag((int) nb);
                         }
-                        Thread.Sleep((int) (RefreshTime*1000));
                     }
+                    Thread.Sleep((int) (RefreshTime*1000));
                 }
             });
         }
