@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,7 +10,7 @@ namespace AccuPocket.Tests
     /// <summary>
     /// Battery-management firmware update through AccuPTalk against the bootloader of the stand-in.
     /// </summary>
-    public class BmsUpdateTests
+    public class BmsUpdateTests : IDisposable
     {
         class Status
         {
@@ -18,14 +19,23 @@ namespace AccuPocket.Tests
             public bool Error, Finished;
         }
 
-        static List<Status> Watch(AccuPTalk talk)
+        readonly DeviceStandIn device = new DeviceStandIn(2);
+        readonly AccuPTalk talk;
+        readonly List<Status> statuses = new List<Status>();
+
+        public BmsUpdateTests()
         {
-            var statuses = new List<Status>();
+            talk = new AccuPTalk(device.Port);
             talk.BMSUpdStatusEvent += (percent, text, error, finished) => statuses.Add(new Status { Percent = percent, Text = text, Error = error, Finished = finished });
-            return statuses;
         }
 
-        static bool Ended(List<Status> statuses)
+        public void Dispose()
+        {
+            talk.Dispose();
+            device.Dispose();
+        }
+
+        bool Ended()
         {
             return statuses.Any(s => s.Finished || (s.Error && s.Percent > 0));
         }
@@ -33,39 +43,27 @@ namespace AccuPocket.Tests
         [Fact]
         public void UpdateFromHexImageFinishesAt100Percent()
         {
-            using (var device = new DeviceStandIn(2))
-            {
-                AccuPTalk talk = new AccuPTalk(device.Port);
-                List<Status> statuses = Watch(talk);
-                bool ready = false;
-                talk.BMSUpdReadyToProgrammEvent += r => ready = r;
-                talk.SetNewBMSFirmwareFile("firmware.hex");
-                Assert.True(ready);
-                talk.StartBMSUpdate(true);
-                Assert.True(DeviceStandIn.Pump(() => Ended(statuses), 20000));
-                Assert.Equal(100.0, statuses.Last().Percent);
-                Assert.True(statuses.Last().Finished);
-                Assert.DoesNotContain(statuses, s => s.Error);
-                Assert.True(talk.LastBMSUpdateTimeSpan.Ticks > 0);
-                talk.Dispose();
-            }
+            bool ready = false;
+            talk.BMSUpdReadyToProgrammEvent += r => ready = r;
+            talk.SetNewBMSFirmwareFile("firmware.hex");
+            Assert.True(ready);
+            talk.StartBMSUpdate(true);
+            Assert.True(DeviceStandIn.Pump(Ended, 20000));
+            Assert.Equal(100.0, statuses.Last().Percent);
+            Assert.True(statuses.Last().Finished);
+            Assert.DoesNotContain(statuses, s => s.Error);
+            Assert.True(talk.LastBMSUpdateTimeSpan.Ticks > 0);
         }
 
         [Fact]
         public void UpdateRefusesToStartWithoutImage()
         {
-            using (var device = new DeviceStandIn())
-            {
-                AccuPTalk talk = new AccuPTalk(device.Port);
-                List<Status> statuses = Watch(talk);
-                talk.SetNewBMSFirmwareFile("no such file.hex");
-                talk.SetNewBMSFirmwareStream(null);
-                talk.StartBMSUpdate(true);
-                Assert.Equal(new[] { "invalid file!", "invalid stream!", "no firmware file loaded!" }, statuses.Select(s => s.Text));
-                Assert.True(statuses.All(s => s.Error));
-                Assert.True(talk.SendTag(2, null));
-                talk.Dispose();
-            }
+            talk.SetNewBMSFirmwareFile("no such file.hex");
+            talk.SetNewBMSFirmwareStream(null);
+            talk.StartBMSUpdate(true);
+            Assert.Equal(new[] { "invalid file!", "invalid stream!", "no firmware file loaded!" }, statuses.Select(s => s.Text));
+            Assert.True(statuses.All(s => s.Error));
+            Assert.True(talk.SendTag(2, null));
         }
 
         [Fact]
@@ -87,36 +85,24 @@ namespace AccuPocket.Tests
         [Fact]
         public void SilentDeviceEndsUpdateWithTimeout()
         {
-            using (var device = new DeviceStandIn())
-            {
-                AccuPTalk talk = new AccuPTalk(device.Port);
-                List<Status> statuses = Watch(talk);
-                talk.SetNewBMSFirmwareFile("firmware.hex");
-                talk.PauseComPort();
-                talk.StartBMSUpdate(true);
-                Assert.True(DeviceStandIn.Pump(() => Ended(statuses), 10000));
-                Assert.Equal("Timeout", statuses.Last().Text);
-                Assert.True(statuses.Last().Error);
-                talk.Dispose();
-            }
+            talk.SetNewBMSFirmwareFile("firmware.hex");
+            talk.PauseComPort();
+            talk.StartBMSUpdate(true);
+            Assert.True(DeviceStandIn.Pump(Ended, 10000));
+            Assert.Equal("Timeout", statuses.Last().Text);
+            Assert.True(statuses.Last().Error);
         }
 
         [Fact]
         public void StopAbortsARunningUpdate()
         {
-            using (var device = new DeviceStandIn())
-            {
-                AccuPTalk talk = new AccuPTalk(device.Port);
-                List<Status> statuses = Watch(talk);
-                talk.SetNewBMSFirmwareFile("firmware.hex");
-                talk.PauseComPort();
-                talk.StartBMSUpdate(true);
-                Assert.False(talk.SendTag(2, null));
-                talk.StartBMSUpdate(false);
-                Assert.Equal("abort by user", statuses.Last().Text);
-                Assert.True(talk.SendTag(2, null));
-                talk.Dispose();
-            }
+            talk.SetNewBMSFirmwareFile("firmware.hex");
+            talk.PauseComPort();
+            talk.StartBMSUpdate(true);
+            Assert.False(talk.SendTag(2, null));
+            talk.StartBMSUpdate(false);
+            Assert.Equal("abort by user", statuses.Last().Text);
+            Assert.True(talk.SendTag(2, null));
         }
     }
 }
