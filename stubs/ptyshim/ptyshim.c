@@ -1,8 +1,8 @@
 /*
  * Stand-in for the modem lines of a real serial port. LD_PRELOAD shim for Mono's SerialPort on a
- * socat pty: Mono reads and sets the modem lines (ioctl TIOCMGET / TIOCMSET / TIOCMBIS /
- * TIOCMBIC), which a pty refuses with ENOTTY. On a pty those calls succeed here (TIOCMGET reports
- * no line set); every other call goes to the real ioctl unchanged.
+ * socat pty: Mono reads and sets the modem lines (ioctl TIOCMGET / TIOCMSET), which a pty
+ * refuses with ENOTTY. On a pty those calls succeed here (TIOCMGET reports no line set); every
+ * other call goes to the real ioctl unchanged.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -25,7 +25,7 @@ int ioctl(int fd, unsigned long request, ...)
         real_ioctl = (int (*)(int, unsigned long, void *))dlsym(RTLD_NEXT, "ioctl");
     ret = real_ioctl(fd, request, arg);
     if (ret == -1 && errno == ENOTTY && isatty(fd) &&
-        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        (request == TIOCMGET || request == TIOCMSET)) {
         if (request == TIOCMGET && arg)
             *(int *)arg = 0;
         return 0;
