@@ -62,9 +62,9 @@ namespace AccuPocketCom
             int datalength = data[2] - dataoffset - 1; // -1 for CRC
             int endindex = (dataoffset + datalength);
             
-            // Tag numbers missing from TagDb give null, so the worker never sees an answer for
-            // them and the request times out.
-            if (TagDb.entry.ContainsKey(tagNumber)==true)
+            // Tag numbers missing from TagDb, or standing there with a null entry, give null, so
+            // the worker never sees an answer for them and the request times out.
+            if ((TagDb.entry.ContainsKey(tagNumber)==true) && (TagDb.entry[tagNumber] != null))
             {
                 
                 
@@ -432,7 +432,8 @@ namespace AccuPocketCom
                     break;
                 case TagDbEntry.BitformatEnum.Container:
                     // Fields are consumed in declaration order from the front of the buffer; the
-                    // buffer must hold at least the summed field sizes.
+                    // buffer must hold at least the summed field sizes, two bytes for each 16-bit
+                    // word of Bool1Bit fields.
                     if ((entry.Container != null) && (data.Length >= getContainerByteSize(entry.Container)))
                     {
                         List<object> v = new List<object>();
@@ -507,6 +508,8 @@ namespace AccuPocketCom
             foreach (TagDbEntry e in container)
             {
                 ret += TagDbEntry.getDataByteSize(e.BitFormat);
+                if ((e.BitFormat == TagDbEntry.BitformatEnum.Bool1Bit) && ((e.FractCommaPos + 1) % 16 == 0))
+                    ret += 2;
             }
             return ret;
         }

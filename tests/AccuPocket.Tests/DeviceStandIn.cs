@@ -19,14 +19,15 @@ namespace AccuPocket.Tests
         readonly Process socat, device;
         public string Port { get { return Path.Combine(dir, "host"); } }
 
-        public DeviceStandIn(int pages = 2)
+        /// <param name="registers">register file of the stand-in; null takes the one of stubs/</param>
+        public DeviceStandIn(int pages = 2, string registers = null)
         {
             Directory.CreateDirectory(dir);
             string here = AppDomain.CurrentDomain.BaseDirectory;
             socat = Start(string.Format("socat pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/host", dir));
             Assert(() => File.Exists(Port) && File.Exists(Path.Combine(dir, "device")), 5000);
             device = Start(string.Format("mono {0} {1}/device {2} {3} --pages {4}", Path.Combine(here, "AccuPocketDevice.exe"), dir,
-                Path.Combine(here, "registers.txt"), Path.Combine(here, "logbook.txt"), pages));
+                registers ?? Path.Combine(here, "registers.txt"), Path.Combine(here, "logbook.txt"), pages));
             Thread.Sleep(600);
         }
 

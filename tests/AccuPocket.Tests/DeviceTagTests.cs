@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using AccuPocketCom;
 using Xunit;
 
@@ -98,6 +100,32 @@ namespace AccuPocket.Tests
             Assert.Null(talk.RequestTagAsync(2));
             talk.ResumeComPort();
             Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
+        }
+    }
+
+    /// <summary>
+    /// Replies that the decoder cannot make a value of, against a stand-in that lacks TorchButtons.
+    /// </summary>
+    public class DeviceErrorReplyTests
+    {
+        [Fact]
+        public void ErrorReplyOfABitContainerAndAReservedTagLeaveLaterRepliesThrough()
+        {
+            string registers = Path.GetTempFileName();
+            File.WriteAllLines(registers, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registers.txt"))
+                .Where(line => !line.StartsWith("191 ")));
+            using (var device = new DeviceStandIn(registers: registers))
+            {
+                var talk = new AccuPTalk(device.Port);
+                RXTag torch = talk.RequestTagAsync(191);
+                Assert.Equal(RXTag.TagStatus.TAG_ERROR_UNKNOWNTAG, torch.Status);
+                Assert.Null(torch.Value);
+                Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
+                Assert.Null(talk.RequestTagAsync(170));
+                Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
+                talk.Dispose();
+            }
+            File.Delete(registers);
         }
     }
 }
