@@ -122,7 +122,7 @@ namespace AccuPocketCom
         {
             // Polling is stopped cooperatively when possible; the thread is aborted only when
             // there is no polling object. Then it waits at most 500 ms for the thread before the
-            // port is closed.
+            // port is closed, and the request worker and both timers are released.
             if (PollingObj != null)
             {
                 PollingObj.Stop();
@@ -141,6 +141,12 @@ namespace AccuPocketCom
                 serPort.Close();
                 serPort.Dispose();
             }
+            if (tagRequestW != null)
+                tagRequestW.Dispose();
+            if (timeoutTimer != null)
+                timeoutTimer.Dispose();
+            if (resetTimeout != null)
+                resetTimeout.Dispose();
             Dispose(true);
         }
 
@@ -196,7 +202,7 @@ namespace AccuPocketCom
 				// (including null) goes to DataReceived.
 				if ((sync != null) && (sync.Disposing == false) && (sync.IsDisposed == false) && (sync.InvokeRequired == true))
 				{
-					if (message == null)
+					if (message == null && Debugger.IsAttached)
 					{ 
 					
 						Debugger.Break();
@@ -491,9 +497,10 @@ namespace AccuPocketCom
                     Console.WriteLine("sucessfull opend port: " + portname);
 
 
-                    // The form is stored in a static field, so the last instance created decides
-                    // the UI thread for the events of every instance.
-                    AccuPTalk.sync = BaseForm;
+                    // The form is stored in a static field, so the last instance created with a
+                    // form decides the UI thread for the events of every instance.
+                    if (BaseForm != null)
+                        AccuPTalk.sync = BaseForm;
                     // A request that gets no valid frame back within 1000 ms raises the Timeout
                     // event.
                     timeoutTimer = new System.Timers.Timer(1000);
@@ -660,12 +667,12 @@ namespace AccuPocketCom
 		/// Requests tag and waits for reception
 		/// </summary>
 		/// <param name="TagNb">The tag nb.</param>
-		/// <returns><c>RXTag object</c> if received, or null on timeout</returns>
+		/// <returns><c>RXTag object</c> if received, or null on timeout or refused request</returns>
         public RXTag RequestTagAsync(int TagNb)
         {
-			// Blocks the calling thread until a Timeout or TagReceived event sets the flag. Those
-			// events are invoked onto the UI thread, so DoEvents has to keep pumping messages
-			// while waiting, or the wait would never end.
+			// Blocks the calling thread until a Timeout, the TagReceived event of this tag or a
+			// refused request sets the flag. Those events are invoked onto the UI thread, so
+			// DoEvents has to keep pumping messages while waiting, or the wait would never end.
 			tagReceivedAsync = false;
 			RXTagAsync = null;
 			// The flag and the result field are shared between instances of these calls, so only
@@ -711,21 +718,29 @@ namespace AccuPocketCom
 		/// <param name="TagNb"></param>
 		private void DoReceiveAsync(int TagNb)
         {
-			// These handlers are added on every call and never removed, so each earlier async call
-			// still reacts to later events.
-			Timeout += (object sender) => // timeout delegate
+			// Only a reply for TagNb, or a timeout, ends the wait, and both handlers remove
+			// themselves then. A refused request ends it at once like a timeout.
+			TimeoutHandler onTimeout = null;
+			TagReceivedHandler onTag = null;
+			onTimeout = (object sender) => // timeout delegate
 				{
+					Timeout -= onTimeout; TagReceived -= onTag;
 					RXTagAsync = null;
 					tagReceivedAsync = true;
 					return;
 				};
-			TagReceived += (object sender, RXTag tag) => // tagreceived delegate
+			onTag = (object sender, RXTag tag) => // tagreceived delegate
 				{
+					if (tag.Number != TagNb) return;
+					Timeout -= onTimeout; TagReceived -= onTag;
 					RXTagAsync = tag;
 					tagReceivedAsync = true;
 					return;
-				};				
-			RequestTag(TagNb);
+				};
+			Timeout += onTimeout;
+			TagReceived += onTag;
+			if (!RequestTag(TagNb))
+				onTimeout(this);
         }
 		/// <summary>
 		/// Internal method of <code>SendTagAsync</code>
@@ -734,19 +749,27 @@ namespace AccuPocketCom
 		/// <param name="value"></param>
 		private void DoTransmitAsync(int TagNb, object value)
 		{
-			Timeout += (object sender) => // timeout delegate
+			TimeoutHandler onTimeout = null;
+			TagReceivedHandler onTag = null;
+			onTimeout = (object sender) => // timeout delegate
 				{
+					Timeout -= onTimeout; TagReceived -= onTag;
 					RXTagAsync = null;
 					tagReceivedAsync = true;
 					return;
 				};
-			TagReceived += (object sender, RXTag tag) => // tagreceived delegate
+			onTag = (object sender, RXTag tag) => // tagreceived delegate
 				{
+					if (tag.Number != TagNb) return;
+					Timeout -= onTimeout; TagReceived -= onTag;
 					RXTagAsync = tag;
 					tagReceivedAsync = true;
 					return;
 				};
-			SendTag(TagNb, value);
+			Timeout += onTimeout;
+			TagReceived += onTag;
+			if (!SendTag(TagNb, value))
+				onTimeout(this);
 		}
 		#endregion
 
@@ -1542,6 +1565,16 @@ namespace AccuPocketCom
                             short number = (short)(val * 10);
                             list.Add((byte)(number & 0xFF));
                             list.Add((byte)(number >> 8));
+                            break;
+                        }
+                    case TagDbEntry.BitformatEnum.ULong32:
+                        {
+                            list.AddRange(BitConverter.GetBytes((UInt32)val));
+                            break;
+                        }
+                    case TagDbEntry.BitformatEnum.UInt64:
+                        {
+                            list.AddRange(BitConverter.GetBytes((UInt64)val));
                             break;
                         }
                     default:

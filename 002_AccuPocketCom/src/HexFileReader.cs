@@ -14,12 +14,13 @@ namespace AccuPocketCom
         /// <param name="ProgMemSizeInByte">size of the device's program memory in bytes</param>
         public static byte[] ReadHexFile(string filename, uint ProgMemSizeInByte)
         {
-            // The opened reader is closed by ReadHexStream only when parsing finishes without an
-            // exception.
+            // The opened reader is closed also when parsing throws.
             if (File.Exists(filename))
             {
-                StreamReader re = File.OpenText(filename);
-                return ReadHexStream(re, ProgMemSizeInByte);
+                using (StreamReader re = File.OpenText(filename))
+                {
+                    return ReadHexStream(re, ProgMemSizeInByte);
+                }
             }
             return null;
         }

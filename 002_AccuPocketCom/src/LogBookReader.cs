@@ -66,7 +66,9 @@ namespace AccuPocketCom
 
         public void AccuPDataReceivedEvent(object sender, Object message)
         {
-            if (message is RXLogBook)
+            // Replies that arrive while no read is running, such as a late second answer to the
+            // last block, are dropped, so a finished read is not reported again.
+            if (message is RXLogBook && requestIsRunning)
             {
                 RXLogBook rxd = (RXLogBook)message;
 

@@ -408,9 +408,9 @@ namespace AccuPocketCom
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
                         // Year sits in byte 1, month in byte 3 and day in byte 5; years below 100
-                        // count from 2000, others from 1900. Invalid month or day gives DateTime
-                        // ticks 0.
-                        if ((data[3] > 0) && (data[3] < 13) && (data[5] > 0) && (data[5] < 32))
+                        // count from 2000, others from 1900. Invalid month or day, such as 31
+                        // April, gives DateTime ticks 0.
+                        if ((data[3] > 0) && (data[3] < 13) && (data[5] > 0) && (data[5] <= DateTime.DaysInMonth(data[1] < 100 ? 2000 + data[1] : 1900 + data[1], data[3])))
                         {
                             if (data[1] < 100)
                             {
@@ -450,8 +450,9 @@ namespace AccuPocketCom
                             }
                             else if (e.BitFormat == TagDbEntry.BitformatEnum.Bool1Bit)
                             {
-                                // Single bits are read from the unconsumed buffer at their bit
-                                // position; only after bit 15 of a word are its two bytes dropped.
+                                // Single bits are read from the whole buffer at their bit
+                                // position, which counts from the container's first byte; after
+                                // bit 15 of a word its two bytes are dropped from the rest.
                                 v.Add(getValueFromData(data, e));
                                 if ((e.FractCommaPos + 1) % 16 == 0)//next value after 16 bits
                                     dat.RemoveRange(0, 2);

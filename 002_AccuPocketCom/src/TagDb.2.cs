@@ -1558,11 +1558,10 @@ namespace AccuPocketCom
 			{
 				TagDbEntry.ModulEnum.EDTest
 			}, "0"));
-			// Id 168 repeats the name UsetEMode from id 12 and is also placed in the Emode_process
-			// group, so that group lists two tags with this name.
+			// Id 168 repeats the name UsetEMode from id 12, but belongs to the EDTest group only,
+			// like the other edtest mode settings.
 			TagDb.entry.Add(168, new TagDbEntry("UsetEMode", "V", "setvalue of idle voltage  in edtest mode", TagDbEntry.BitformatEnum.Fract, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]
 			{
-				TagDbEntry.ModulEnum.Emode_process,
 				TagDbEntry.ModulEnum.EDTest
 			}, "0"));
 			TagDb.entry.Add(169, new TagDbEntry("IboostMaxEDTestMode", "A", "setvalue of max current for booster inductor in edtest mode", TagDbEntry.BitformatEnum.Fract, 8, TagDbEntry.PermissionEnum.ReadWrite, new TagDbEntry.ModulEnum[]

@@ -72,9 +72,9 @@ namespace AccuPocketCom
                     DataReceivedEvent(this);
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                Console.WriteLine(e.Message);
             }
         }
     }

@@ -41,8 +41,9 @@ namespace AccuPocketCom
         }
 
         /// <summary>
-        /// Blocks the calling thread until ValueRX fires; the flag is only raised when RequestTag
-        /// succeeds, so a failed request returns null immediately.
+        /// Blocks the calling thread until ValueRX fires; the flag is raised before the request is
+        /// queued, so an early reply still ends the wait, and is lowered again when RequestTag
+        /// fails, so a failed request returns null immediately.
         /// </summary>
         public RXTag SetTagSyncron(int TagNb, object value)
         {
@@ -51,11 +52,12 @@ namespace AccuPocketCom
 
             if (apTalk != null)
             {
+                waiting = true;
                 apTalk.SendTagWCallBack(waitForTagNumber, value, ValueRX);
 
-                if (apTalk.RequestTag(waitForTagNumber))
+                if (!apTalk.RequestTag(waitForTagNumber))
                 {
-                    waiting = true;
+                    waiting = false;
                 }
                 
                 while (waiting)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using AccuPocketCom;
 using Xunit;
 
@@ -100,6 +101,9 @@ namespace AccuPocket.Tests
             talk.PauseComPort();
             talk.StartBMSUpdate(true);
             Assert.False(talk.SendTag(2, null));
+            var refused = Task.Run(() => talk.RequestTagAsync(2));
+            Assert.True(refused.Wait(5000));
+            Assert.Null(refused.Result);
             talk.StartBMSUpdate(false);
             Assert.Equal("abort by user", statuses.Last().Text);
             Assert.True(talk.SendTag(2, null));

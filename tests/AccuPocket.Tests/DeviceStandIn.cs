@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Threading;
@@ -20,14 +22,15 @@ namespace AccuPocket.Tests
         public string Port { get { return Path.Combine(dir, "host"); } }
 
         /// <param name="registers">register file of the stand-in; null takes the one of stubs/</param>
-        public DeviceStandIn(int pages = 2, string registers = null)
+        /// <param name="logbook">log book file of the stand-in; null takes the one of stubs/</param>
+        public DeviceStandIn(int pages = 2, string registers = null, string logbook = null)
         {
             Directory.CreateDirectory(dir);
             string here = AppDomain.CurrentDomain.BaseDirectory;
             socat = Start(string.Format("socat pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/host", dir));
             Assert(() => File.Exists(Port) && File.Exists(Path.Combine(dir, "device")), 5000);
             device = Start(string.Format("mono {0} {1}/device {2} {3} --pages {4}", Path.Combine(here, "AccuPocketDevice.exe"), dir,
-                registers ?? Path.Combine(here, "registers.txt"), Path.Combine(here, "logbook.txt"), pages));
+                registers ?? Path.Combine(here, "registers.txt"), logbook ?? Path.Combine(here, "logbook.txt"), pages));
             Thread.Sleep(600);
         }
 
@@ -55,6 +58,20 @@ namespace AccuPocket.Tests
                 Thread.Sleep(5);
             }
             return done();
+        }
+
+        /// <summary>
+        /// Writes one frame to the host as the device sends it, beside the stand-in; no byte of the
+        /// body may be the marker 0xAA.
+        /// </summary>
+        public void SendAsDevice(byte type, params byte[] body)
+        {
+            var frame = new List<byte> { type, 0xAA, (byte)(body.Length + 5), 0 };
+            frame.AddRange(body);
+            byte checksum = frame.Aggregate((a, b) => (byte)(a ^ b));
+            frame.Add(checksum == 0xAA ? (byte)0xAB : checksum);
+            using (var line = new FileStream(Path.Combine(dir, "device"), FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                line.Write(frame.ToArray(), 0, frame.Count);
         }
 
         static void Assert(Func<bool> done, int milliseconds)

@@ -28,11 +28,14 @@ namespace AccuPocket.Tests
         [Fact]
         public void TagsOfDifferentFormatsReadBackDecoded()
         {
+            // The reply to an earlier plain request, queued first, ends no wait for another tag.
+            talk.RequestTag(8);
             RXTag iout = talk.RequestTagAsync(2);
             Assert.Equal(120.5, (double)iout.Value);
             Assert.Equal("120.5", iout.ToValueString());
             Assert.Equal("no error", iout.GetStatusText());
             Assert.Equal("v1.4.2 official", talk.RequestTagAsync(10).ToValueString());
+            talk.RequestTag(2);
             Assert.Equal(35.5, (double)talk.RequestTagAsync(8).Value);
             Assert.Equal(new object[] { 28123456L, 28123456L, 28123457L }, (object[])talk.RequestTagAsync(153).Value);
             Assert.Equal(new DateTime(2024, 5, 14), talk.RequestTagAsync(115).Value);
@@ -104,7 +107,8 @@ namespace AccuPocket.Tests
     }
 
     /// <summary>
-    /// Replies that the decoder cannot make a value of, against a stand-in that lacks TorchButtons.
+    /// Replies that the decoder cannot make a value of, against a stand-in that lacks TorchButtons
+    /// and holds a production date that does not exist.
     /// </summary>
     public class DeviceErrorReplyTests
     {
@@ -113,7 +117,7 @@ namespace AccuPocket.Tests
         {
             string registers = Path.GetTempFileName();
             File.WriteAllLines(registers, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registers.txt"))
-                .Where(line => !line.StartsWith("191 ")));
+                .Where(line => !line.StartsWith("191 ")).Concat(new[] { "115 00 18 00 04 00 1F  # production date 31 April 2024" }));
             using (var device = new DeviceStandIn(registers: registers))
             {
                 var talk = new AccuPTalk(device.Port);
@@ -122,6 +126,8 @@ namespace AccuPocket.Tests
                 Assert.Null(torch.Value);
                 Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
                 Assert.Null(talk.RequestTagAsync(170));
+                Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
+                Assert.Equal(new DateTime(0), talk.RequestTagAsync(115).Value);
                 Assert.Equal(120.5, (double)talk.RequestTagAsync(2).Value);
                 talk.Dispose();
             }

@@ -16,11 +16,17 @@ namespace AccuPocket.Tests
                 AccuPTalk talk = new AccuPTalk(device.Port);
                 var progress = new List<double>();
                 LogBookEntry[] entries = null;
+                int reads = 0;
                 talk.LogBookReceivedStatus += (s, running, percent) => progress.Add(percent);
-                talk.LogBookReceived += (s, data) => entries = data;
+                talk.LogBookReceived += (s, data) => { entries = data; reads++; };
                 Assert.True(talk.RequestLogBook());
                 Assert.True(DeviceStandIn.Pump(() => entries != null, 20000));
+                // A late second reply for the last block, version 1, status 0, ends no second read.
+                device.SendAsDevice(5, 1, 92, 0);
+                DeviceStandIn.Pump(() => reads > 1, 1000);
                 talk.Dispose();
+
+                Assert.Equal(1, reads);
 
                 Assert.Equal(100.0, progress.Last());
                 Assert.Equal(new[] { "BMS update started", "BMS update finished", "Error (E17)  was set", "Error (E17)  was cleared", "UART_UI Timeout" }, entries.Select(e => e.Name));

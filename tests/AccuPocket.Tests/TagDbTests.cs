@@ -29,6 +29,7 @@ namespace AccuPocket.Tests
             Assert.DoesNotContain(2, accuPack);
             Assert.Equal(accuPack.OrderBy(n => n), accuPack);
             Assert.Equal(2, TagDb.getTagNumbersByModul(TagDbEntry.ModulEnum.Emode_system).Count(n => n == 12) + TagDb.getTagNumbersByModul(TagDbEntry.ModulEnum.Emode_process).Count(n => n == 12));
+            Assert.DoesNotContain(168, TagDb.getTagNumbersByModul(TagDbEntry.ModulEnum.Emode_process));
             Assert.Equal(9, TagDb.getTagNumber(TagDb.entry[9]));
             Assert.Equal(-1, TagDb.getTagNumber(TagDb.entry[112].Container[0]));
         }
