@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using AccuPocketCom;
 using ServiceToolAccuPocket;
@@ -82,6 +83,28 @@ namespace AccuPocket.Tests
             Assert.Equal(Enumerable.Range(0, 93), blocks.Distinct());
             Assert.Equal(new[] { "BMS update started", "BMS update finished", "Error (E17)  was set", "Error (E17)  was cleared", "UART_UI Timeout" },
                 locator.Log.LogBookEntries.Select(e => e.Name));
+        }
+
+        [Fact]
+        public void LogPageShowsTheErrorOfABlockTheDeviceCannotGive()
+        {
+            // Block 0 holds half a record, which the library reports as a data error.
+            string logbook = Path.GetTempFileName();
+            File.WriteAllLines(logbook, new[] { "version 1", "0 80 87 C4 30" });
+            using (var other = new DeviceStandIn(logbook: logbook))
+            {
+                main.ComPortDisconnectCommand.Execute(null);
+                main.ComPortConnectCommand.Execute(other.Port);
+                main.LogBookReceived += locator.Log.LogBookReceived;
+                locator.Log.GetBlock = main.GetLogBookBlock;
+                locator.Log.Refresh();
+                Assert.True(DeviceStandIn.Pump(() => locator.Log.LogBookStatus != null, 10000));
+                main.LogBookReceived -= locator.Log.LogBookReceived;
+                main.ComPortDisconnectCommand.Execute(null);
+            }
+            File.Delete(logbook);
+            Assert.Equal("LOGBOOK_ERROR_DATA", locator.Log.LogBookStatus);
+            Assert.Empty(locator.Log.LogBookEntries);
         }
     }
 }

@@ -63,6 +63,8 @@ namespace AccuPocket.Tests
         public void NewTagFillsDeviceAndBatteryValues()
         {
             var vm = new AccuPocketViewModel();
+            var changed = new List<string>();
+            vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
             foreach (RXTag tag in tags.Values)
                 vm.NewTag(tag);
             Assert.Equal(120.5, (double)vm.Iout.Value);
@@ -76,6 +78,7 @@ namespace AccuPocket.Tests
             Assert.Equal(new[] { "4075 010 203040 506", "42,0510,0001", "AccuPocket 150/400", "1.4.2" }, vm.DatamatrixPowersource);
             Assert.Equal("1234567890123", vm.SerialNbBMZ);
             Assert.Equal("official", vm.FirmwareVersionText);
+            Assert.Contains("FirmwareVersionText", changed);
             vm.NewTag(DeviceTags.Make(TagEnum.FirmwareVersion, new Version(1, 5, 0, 0)));
             Assert.Equal("internal", vm.FirmwareVersionText);
 
@@ -83,6 +86,8 @@ namespace AccuPocket.Tests
             Assert.Equal(TagDbEntry.AutoOnOff.Auto, vm.FanState.Value);
             vm.NewTag(DeviceTags.Make(TagEnum.RTCTime, null));
             Assert.Equal("RTC not set!", vm.RTCTimeString);
+            vm.NewTag(DeviceTags.Make(TagEnum.DatamatrixUI, null));
+            Assert.Equal(new[] { "0" }, vm.DatamatrixUI);
         }
 
         [Fact]
@@ -104,6 +109,7 @@ namespace AccuPocket.Tests
             vm.Refresh();
             byte[] record = { 1, 0, 0, 0, 3, 0, 2, 0 };
             vm.LogBookReceived(new RXLogBook(0, 0, record, RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO));
+            vm.LogBookReceived(new RXLogBook(0, 0, record, RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO));
             vm.LogBookReceived(new RXLogBook(0, 1, new byte[0], RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY));
             vm.LogBookReceived(new RXLogBook(0, 92, record, RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO));
             Assert.Equal(new[] { 0, 1, 1 }, asked.ToArray());
@@ -120,6 +126,7 @@ namespace AccuPocket.Tests
             MainViewModel.AccuPocket = new ServiceToolAccuPocket.Export.AccuPocket();
             foreach (RXTag tag in tags.Values)
                 main.LogTag(tag);
+            main.LogTag(DeviceTags.Make(TagEnum.DatamatrixUI, null));
             string file = Path.GetTempFileName();
             MainViewModel.AccuPocket.Export(file);
             XElement xml = XElement.Load(file);
@@ -132,6 +139,7 @@ namespace AccuPocket.Tests
                 info(153).Element("Values").Elements("ContainerInformation").Select(e => e.Value));
             Assert.Contains("Hardware: 1.2.10", info(185).Element("Values").Elements().Select(e => e.Value));
             Assert.Equal("4075010203040506|42,0510,0001|AccuPocket 150/400|1.4.2", (string)info(149).Attribute("TagValue"));
+            Assert.Equal("0", (string)xml.Elements("Information").Single(e => (string)e.Attribute("Name") == "DatamatrixUI").Attribute("TagValue"));
             Assert.Empty(xml.Elements("Information").Where(e => (string)e.Attribute("Tag") == "119"));
         }
 

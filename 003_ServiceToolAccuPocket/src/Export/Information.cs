@@ -172,8 +172,8 @@ namespace ServiceToolAccuPocket.Export
         public override string ToString()
         {
             // When Value is null the parts of Values are joined with ";", e.g. "Hardware:
-            // 1.2.10;Software: 2.0.3".
-            return String.Format("{0}: {1}", Name, Value ?? string.Join(";", Values));
+            // 1.2.10;Software: 2.0.3"; with neither the value part is empty.
+            return String.Format("{0}: {1}", Name, Value ?? string.Join(";", Values ?? new object[0]));
         }
     }
 }

@@ -469,9 +469,9 @@ namespace ServiceToolAccuPocket.ViewModel
 
                 case TagEnum.DatamatrixUI:
                     {
-                        // Unlike the power source case there is no null check, so a null value
-                        // throws here.
-                        DatamatrixUI = new string(((byte[])tag.Value).Select(v => (char)v).ToArray()).Split((char)'|');
+                        // A null value is handled like a single zero byte, as in the power source
+                        // case, so the result is one field "0".
+                        DatamatrixUI = new string(((byte[])tag.Value ?? new byte[] { 0 }).Select(v => (char)v).ToArray()).Split((char)'|');
                         if (DatamatrixUI[0].Length > 15)
                         {
                             DatamatrixUI[0] = DatamatrixUI[0].Insert(4, " ").Insert(8, " ").Insert(15, " ");

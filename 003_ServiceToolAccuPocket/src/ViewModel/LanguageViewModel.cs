@@ -54,9 +54,8 @@ namespace ServiceToolAccuPocket.ViewModel
                     catch { }
                 }
                 CultureInfo defaultlang = CultureInfo.GetCultureInfo("en");
-                // "en" is added by hand; if an "en" folder also exists, Add throws on the
-                // duplicate display name.
-                languages.Add(defaultlang.DisplayName, "en");
+                // "en" is added by hand, also when an "en" folder already gave it.
+                languages[defaultlang.DisplayName] = "en";
                 return languages.OrderBy(k => k.Key);
             }
         }

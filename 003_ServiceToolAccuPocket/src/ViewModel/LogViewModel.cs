@@ -9,6 +9,7 @@ namespace ServiceToolAccuPocket.ViewModel
     public class LogViewModel : ViewModelBase
     {
         string _logBookStatus;
+        int nextBlock;
 
         public Action<int> GetBlock { get; set; }
 
@@ -47,10 +48,15 @@ namespace ServiceToolAccuPocket.ViewModel
 
         /// <summary>
         /// A busy block is requested again, any other non-success status ends the read and is
-        /// shown, and a successful block is added and the next one requested.
+        /// shown, and a successful block is added and the next one requested. A reply for a block
+        /// that is already listed, such as a second answer to a repeated request, is dropped.
         /// </summary>
         public void LogBookReceived(RXLogBook logBook)
         {
+            if (logBook.BlockNumber < nextBlock)
+            {
+                return;
+            }
             if (logBook.Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY)
             {
                 this.GetBlock(logBook.BlockNumber);
@@ -65,6 +71,7 @@ namespace ServiceToolAccuPocket.ViewModel
                 {
                     LogBookEntries.Add(entry);
                 }
+                nextBlock = logBook.BlockNumber + 1;
                 // Blocks run from 0 to 0x5C (92), so reading stops after 93 blocks.
                 if (logBook.BlockNumber + 1 < 0x5D)
                 {
@@ -81,6 +88,7 @@ namespace ServiceToolAccuPocket.ViewModel
         {
             LogBookStatus = null;
             LogBookEntries.Clear();
+            nextBlock = 0;
             this.GetBlock(0);
         }
     }

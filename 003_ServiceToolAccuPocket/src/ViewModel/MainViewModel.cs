@@ -124,9 +124,10 @@ namespace ServiceToolAccuPocket.ViewModel
                     }
                     break;
                 case TagEnum.DatamatrixUI:
-                    // Unlike the power-source case, a null Value here throws.
+                    // A missing value is recorded as a single NUL character, as in the power-source
+                    // case.
                     AccuPocket.RefreshInformation(new Export.Information(tag.Number, tag.Name,
-                        new string(((byte[]) tag.Value).Select(v => (char) v).ToArray())));
+                        new string(((byte[]) tag.Value ?? new byte[] {0}).Select(v => (char) v).ToArray())));
                     break;
                 default:
                     AccuPocket.RefreshInformation(new Export.Information(tag));
@@ -145,6 +146,9 @@ namespace ServiceToolAccuPocket.ViewModel
                         // A fresh export model per connection, so readings from an earlier session
                         // never mix into the new one.
                         AccuPocket = new Export.AccuPocket();
+                        // The link of an earlier connection, paused at disconnect, is released.
+                        if (Apt != null)
+                            Apt.Dispose();
                         Apt = new AccuPTalk(port);
                         // Subscribe before polling starts so the first replies are not lost.
                         Apt.DataReceived += AptOnDataReceived;
@@ -242,9 +246,9 @@ namespace ServiceToolAccuPocket.ViewModel
 
         private void AptOnDataReceived(object sender, object message)
         {
-            // Only tags without error, and log books that are read or busy, are forwarded;
-            // everything else is silently dropped. Normal is BeginInvoke's default priority; the
-            // overload that names it is also implemented by Mono's dispatcher.
+            // Tags without error, and log books of any status, are forwarded; everything else is
+            // dropped. Normal is BeginInvoke's default priority; the overload that names it is also
+            // implemented by Mono's dispatcher.
             if (message is RXTag && ((RXTag) message).Status == RXTag.TagStatus.TAG_ERROR_NO)
             {
                 dispatcher.BeginInvoke(DispatcherPriority.Normal, NewTagReceived, (RXTag)message);
@@ -253,7 +257,7 @@ namespace ServiceToolAccuPocket.ViewModel
             {
                 dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
             }
-            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_BUSY)
+            else if (message is RXLogBook)
             {
                 dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
             }
@@ -261,13 +265,15 @@ namespace ServiceToolAccuPocket.ViewModel
 
         /// <summary>
         /// Background loop: requests every TagEnum value once per cycle, then waits RefreshTime
-        /// seconds, e.g. 0.5 gives 500 ms.
+        /// seconds, e.g. 0.5 gives 500 ms. It ends at disconnect, or when a new connection has
+        /// replaced its link while it slept.
         /// </summary>
         private void RefreshTags()
         {
+            AccuPTalk link = Apt;
             Task.Factory.StartNew(() =>
             {
-                while (IsConnected)
+                while (IsConnected && Apt == link)
                 {
                     // While log data is requested the loop skips the requests but still sleeps,
                     // so it does not spin until the flag clears or the link closes.
