@@ -718,29 +718,9 @@ namespace AccuPocketCom
 		/// <param name="TagNb"></param>
 		private void DoReceiveAsync(int TagNb)
         {
-			// Only a reply for TagNb, or a timeout, ends the wait, and both handlers remove
-			// themselves then. A refused request ends it at once like a timeout.
-			TimeoutHandler onTimeout = null;
-			TagReceivedHandler onTag = null;
-			onTimeout = (object sender) => // timeout delegate
-				{
-					Timeout -= onTimeout; TagReceived -= onTag;
-					RXTagAsync = null;
-					tagReceivedAsync = true;
-					return;
-				};
-			onTag = (object sender, RXTag tag) => // tagreceived delegate
-				{
-					if (tag.Number != TagNb) return;
-					Timeout -= onTimeout; TagReceived -= onTag;
-					RXTagAsync = tag;
-					tagReceivedAsync = true;
-					return;
-				};
-			Timeout += onTimeout;
-			TagReceived += onTag;
-			if (!RequestTag(TagNb))
-				onTimeout(this);
+			// A request is a send without a value (RequestTag is SendTag with null), so it waits
+			// the same way.
+			DoTransmitAsync(TagNb, null);
         }
 		/// <summary>
 		/// Internal method of <code>SendTagAsync</code>
@@ -749,6 +729,8 @@ namespace AccuPocketCom
 		/// <param name="value"></param>
 		private void DoTransmitAsync(int TagNb, object value)
 		{
+			// Only a reply for TagNb, or a timeout, ends the wait, and both handlers remove
+			// themselves then. A refused request ends it at once like a timeout.
 			TimeoutHandler onTimeout = null;
 			TagReceivedHandler onTag = null;
 			onTimeout = (object sender) => // timeout delegate
