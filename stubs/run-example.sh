@@ -7,7 +7,7 @@ set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
 stubs=$root/stubs
 gcc -shared -fPIC -o "$stubs/ptyshim/ptyshim.so" "$stubs/ptyshim/ptyshim.c" -ldl
-dotnet build "$root/002_AccuPocketCom/Example/AccuPocketComExample.csproj" -v q -nologo >/dev/null
+dotnet build "$root/AccuPocketCom/Example/AccuPocketComExample.csproj" -v q -nologo >/dev/null
 dotnet build "$stubs/AccuPocketDevice/AccuPocketDevice.csproj" -v q -nologo >/dev/null
 dir=$(mktemp -d)
 trap 'kill $device $socat 2>/dev/null; rm -rf "$dir"' EXIT
@@ -17,4 +17,4 @@ mono "$stubs/AccuPocketDevice/bin/Debug/net48/AccuPocketDevice.exe" "$dir/device
     "$stubs/AccuPocketDevice/registers.txt" "$stubs/AccuPocketDevice/logbook.txt" --pages 4 & device=$!
 sleep 0.5
 xvfb-run -a env LD_PRELOAD="$stubs/ptyshim/ptyshim.so" MONO_IOMAP=all \
-    mono "$root/002_AccuPocketCom/Example/bin/Debug/net48/AccuPocketComExample.exe" "$dir/host" "$@"
+    mono "$root/AccuPocketCom/Example/bin/Debug/net48/AccuPocketComExample.exe" "$dir/host" "$@"
