@@ -152,7 +152,7 @@ namespace AccuPocketCom
 
         private void PollingObj_DataReceivedEvent(object sender)
         {
-            serPort_DataReceivedXXX(sender, null);
+            serPort_DataReceived(sender, null);
         }
 
 		/// <summary>
@@ -637,7 +637,7 @@ namespace AccuPocketCom
                     List<byte> templist = new List<byte>();
                     // Block numbers of 93 or more send nothing. The method returns false on every
                     // path, including after a successful send.
-                    if (blocknumber < 93)
+                    if (blocknumber < LogBook.MaxBlocks)
                     {
                         templist.Add(3);
                         templist.Add(escapechar);
@@ -788,10 +788,10 @@ namespace AccuPocketCom
                 {
                     List<byte> templist = new List<byte>();
                     templist.Add(4);
-                    templist.Add(170);
+                    templist.Add(escapechar);
                     templist.Add(0);
-                    // The frame layout matches the tag and logbook frames: type 4, marker 170 (the
-                    // escape char 0xaa), a length placeholder, the counter, the command and the
+                    // The frame layout matches the tag and logbook frames: type 4, the escape char
+                    // as marker, a length placeholder, the counter, the command and the
                     // optional data. The length and the checksum are filled in after escaping.
                     templist.Add(TXlastMessageCntNb++);
                     templist.Add((byte)command);
@@ -934,7 +934,7 @@ namespace AccuPocketCom
                     {
 
                         templist.Add(2);
-                        templist.Add(0xaa);
+                        templist.Add(escapechar);
                         templist.Add(0);
                         templist.Add(TXlastMessageCntNb++);
                         templist.Add((byte)TagNb);
@@ -1646,7 +1646,7 @@ namespace AccuPocketCom
                     // message headers should not be escaped
                     retbyte[reti++] = message[i];
                 }
-                else if (message[i] != 0xAA)
+                else if (message[i] != escapechar)
                 {
                     // not an escape char
                     retbyte[reti++] = message[i];
@@ -1671,7 +1671,7 @@ namespace AccuPocketCom
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        internal void serPort_DataReceivedXXX(object sender, SerialDataReceivedEventArgs e)
+        internal void serPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // A new lock object is created on every call, so this lock never excludes a second
             // caller; the receive state (restBuffer, dataReadPos, msgstartpos) must only be

@@ -165,9 +165,9 @@ namespace AccuPocketCom
             Dictionary<uint, byte> retDict = new Dictionary<uint, byte>();
             List<uint> tmp = new List<uint>(dict.Keys);
             tmp.Sort();
-            foreach (uint yek in tmp)
+            foreach (uint key in tmp)
             {
-                retDict.Add(yek, dict[yek]);
+                retDict.Add(key, dict[key]);
             }
             return retDict;
         }

@@ -83,7 +83,7 @@ namespace AccuPocketCom
                 // Progress is the share of the 93 blocks read, e.g. 46 blocks read gives 49.46,
                 // 93 gives 100.
                 double percent = 100.0 * currentNb / LogBook.MaxBlocks;
-                if (currentNb >= 93) //read all pages (0-92)
+                if (currentNb >= LogBook.MaxBlocks) //read all pages (0-92)
                 {
                     rqtimer.Enabled = false;
                     requestIsRunning = false;

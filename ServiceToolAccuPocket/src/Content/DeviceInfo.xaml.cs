@@ -24,14 +24,14 @@ namespace ServiceToolAccuPocket.Content
             if (MainViewModel.AccuPocket == null)
                 return;
 
-            var _saveFileDialog = new Microsoft.Win32.SaveFileDialog();
-            _saveFileDialog.DefaultExt = ".xml";
-            _saveFileDialog.Filter = "Xml|*.xml";
+            var saveFileDialog = new Microsoft.Win32.SaveFileDialog();
+            saveFileDialog.DefaultExt = ".xml";
+            saveFileDialog.Filter = "Xml|*.xml";
             // ShowDialog returns a nullable bool; only an explicit true means the user confirmed a
             // file name.
-            if (_saveFileDialog.ShowDialog() == true && _saveFileDialog.FileName != null)
+            if (saveFileDialog.ShowDialog() == true && saveFileDialog.FileName != null)
             {
-                MainViewModel.AccuPocket.Export(_saveFileDialog.FileName);
+                MainViewModel.AccuPocket.Export(saveFileDialog.FileName);
             }
         }
     }

@@ -27,16 +27,16 @@ namespace ServiceToolAccuPocket.Content
 				return;
 			}
 
-			Microsoft.Win32.SaveFileDialog _saveFileDialog = new Microsoft.Win32.SaveFileDialog
+			Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog
 			{
 				DefaultExt = ".xml",
 				Filter = "Xml|*.xml"
 			};
 
 			// Only an explicit true from ShowDialog counts as a confirmed save.
-			if (_saveFileDialog.ShowDialog() == true && _saveFileDialog.FileName != null)
+			if (saveFileDialog.ShowDialog() == true && saveFileDialog.FileName != null)
 			{
-				MainViewModel.AccuPocket.Export(_saveFileDialog.FileName);
+				MainViewModel.AccuPocket.Export(saveFileDialog.FileName);
 			}
 		}
 	}

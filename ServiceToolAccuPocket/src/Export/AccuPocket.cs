@@ -47,8 +47,8 @@ namespace ServiceToolAccuPocket.Export
                     return i.Tag == info.Tag && i.Name.Equals(info.Name);
                 });
 
-            // Tag "119" is never added or replaced, so it does not appear in the export.
-            if (info.Tag != "119")
+            // Tag 119 (Ucells) is never added or replaced, so it does not appear in the export.
+            if (info.Tag != ((int)TagEnum.Ucells).ToString())
             {
                 if (index < 0)
                 {

@@ -142,9 +142,9 @@ namespace ServiceToolAccuPocket.Export
             }
             else if (tag.Value is TBusDeviceType)
             {
-                // Only tag 185 is split into fields; a TBusDeviceType under any other number
+                // Only TBusDevice is split into fields; a TBusDeviceType under any other number
                 // leaves both Value and Values empty.
-                if (tag.Number == 185)
+                if (tag.Number == (int)TagEnum.TBusDevice)
                 {
             		TBusDeviceType type = (TBusDeviceType)tag.Value;
             		var values = new string[7];

@@ -72,8 +72,8 @@ namespace ServiceToolAccuPocket.ViewModel
                     LogBookEntries.Add(entry);
                 }
                 nextBlock = logBook.BlockNumber + 1;
-                // Blocks run from 0 to 0x5C (92), so reading stops after 93 blocks.
-                if (logBook.BlockNumber + 1 < 0x5D)
+                // Blocks run from 0 to 92, so reading stops after LogBook.MaxBlocks (93) blocks.
+                if (logBook.BlockNumber + 1 < LogBook.MaxBlocks)
                 {
                     this.GetBlock(logBook.BlockNumber + 1);
                 }
