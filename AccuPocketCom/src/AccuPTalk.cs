@@ -1575,8 +1575,7 @@ namespace AccuPocketCom
                         int i = 0;
                         foreach (TagDbEntry entr in TagDb.entry[tagNb].Container)
                         {
-                            TagDbEntry.BitformatEnum tmp = entr.BitFormat;
-                            add_value(tagNb, tmp, ((string[])value)[i], ref list);
+                            add_value(tagNb, entr.BitFormat, ((string[])value)[i], ref list);
                             i++;
                         }
                     }

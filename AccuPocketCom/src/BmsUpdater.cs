@@ -374,7 +374,7 @@ namespace AccuPocketCom
                                             // Maps written pages onto 6..100 percent, e.g.
                                             // pageCount 224 and currentPage 112 gives 94/1792*896
                                             // + 6 = 53.
-                                            percent = ((94.0 / ((double)(BMSBLData.pageCount * 8))) * ((double)(currentPage * 8))) + 6;
+                                            percent = ((94.0 / (BMSBLData.pageCount * 8)) * (currentPage * 8)) + 6;
                                             RaiseStatusEvent(percent, "programming BMS application flash page " + currentPage.ToString(), false, false);
                                         }
                                     }

@@ -115,7 +115,6 @@ namespace AccuPocketCom
         private static bool ChecksumOkay(byte[] data)
         {
             byte b = 0;
-            b = 0;
 
             for (int i = 0; i < data.Length; i++)
             {

@@ -37,10 +37,10 @@ class JulianDate
         centuries = yy / 100u;
         decades = yy - (100u * centuries);
 
-        g_day_number = (uint)(((146097u * centuries) >> 2) +
-                                 ((1461u * decades) >> 2) +
-                                 ((153u * mm) + 2u) / 5u +
-                                 dd + 1721119u);
+        g_day_number = ((146097u * centuries) >> 2) +
+                       ((1461u * decades) >> 2) +
+                       ((153u * mm) + 2u) / 5u +
+                       dd + 1721119u;
 
         return g_day_number;
     }
@@ -60,7 +60,7 @@ class JulianDate
         {
             uint val = Convert.ToUInt32(time);
             // Seconds as a fraction of a day.
-            DateTime dt = DateTime.FromOADate((double)val / 86400.0);
+            DateTime dt = DateTime.FromOADate(val / 86400.0);
             return dt.ToString("HH:mm");
         }
         catch { return ""; }
@@ -73,7 +73,7 @@ class JulianDate
             uint val = Convert.ToUInt32(date);
             // 2415019 is the day-number offset that maps this numbering onto the OLE Automation
             // date base; "d" prints in the current culture.
-            DateTime dt = DateTime.FromOADate((double)val - 2415019.0);
+            DateTime dt = DateTime.FromOADate(val - 2415019.0);
             return dt.ToString("d");
         }
         catch { return ""; }
@@ -89,7 +89,7 @@ class JulianDate
         {
             try
             {
-                DateTime dt = DateTime.FromOADate((double)dateData - 2415019.0 + ((double)timeData / 86400.0));
+                DateTime dt = DateTime.FromOADate(dateData - 2415019.0 + (timeData / 86400.0));
                 return dt;
             }
             catch

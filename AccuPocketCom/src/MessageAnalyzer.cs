@@ -193,8 +193,7 @@ namespace AccuPocketCom
                         // Little-endian 16-bit raw value scaled by 2^FractCommaPos, e.g. raw
                         // 0x0180 with position 8 gives 1.5.
                         int fr = data[0] + (data[1] << 8);
-                        double retval = 0;
-                        retval = fr / Math.Pow(2, entry.FractCommaPos);
+                        double retval = fr / Math.Pow(2, entry.FractCommaPos);
                         return retval;
                     }
                     break;
@@ -202,17 +201,15 @@ namespace AccuPocketCom
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
                         uint fr = BitConverter.ToUInt32(data, 0);
-                        double retval = 0;
-                        retval = fr / Math.Pow(2, entry.FractCommaPos);
+                        double retval = fr / Math.Pow(2, entry.FractCommaPos);
                         return retval;
                     }
                     break;
                 case TagDbEntry.BitformatEnum.FractSigned://byte array to double value with 16 bit data with sign bit
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        short fr = (short)BitConverter.ToInt16(data, 0);
-                        double retval = 0;
-                        retval = fr / Math.Pow(2, entry.FractCommaPos);
+                        short fr = BitConverter.ToInt16(data, 0);
+                        double retval = fr / Math.Pow(2, entry.FractCommaPos);
                         return retval;
                     }
                     break;
@@ -220,8 +217,7 @@ namespace AccuPocketCom
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
                         int fr = data[0] + (data[1] << 8);
-                        double retval = 0;
-                        retval = fr / Math.Pow(2, entry.FractCommaPos);
+                        double retval = fr / Math.Pow(2, entry.FractCommaPos);
                         // After fixed-point scaling the count of 10 ms steps is divided by 100 to
                         // give seconds, e.g. 250 with position 0 gives 2.5 s.
                         retval = retval / 100;
@@ -231,14 +227,14 @@ namespace AccuPocketCom
                 case TagDbEntry.BitformatEnum.UInt16://byte array to 16 bit uint
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        int retval = (int)BitConverter.ToUInt16(data, 0);
+                        int retval = BitConverter.ToUInt16(data, 0);
                         return retval;
                     }
                     break;
                 case TagDbEntry.BitformatEnum.Int16://byte array to 16 bit int
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        int retval = (int)BitConverter.ToInt16(data, 0);
+                        int retval = BitConverter.ToInt16(data, 0);
                         return retval;
                     }
                     break;
@@ -277,7 +273,7 @@ namespace AccuPocketCom
                 case TagDbEntry.BitformatEnum.ULong32:
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        long retval = (long)BitConverter.ToUInt32(data, 0);
+                        long retval = BitConverter.ToUInt32(data, 0);
                         return retval;
                     }
                     break;
@@ -393,14 +389,14 @@ namespace AccuPocketCom
                 case TagDbEntry.BitformatEnum.AccuVersionInfo:
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        Version retval = new Version((int)data[0], (int)data[1]);
+                        Version retval = new Version(data[0], data[1]);
                         return retval;
                     }
                     break;
                 case TagDbEntry.BitformatEnum.Version32Bit:
                     if (data.Length == TagDbEntry.getDataByteSize(entry.BitFormat))
                     {
-                        Version retval = new Version((int)BitConverter.ToUInt16(data, 0), (int)BitConverter.ToUInt16(data, 2));
+                        Version retval = new Version(BitConverter.ToUInt16(data, 0), BitConverter.ToUInt16(data, 2));
                         return retval;
                     }
                     break;
@@ -414,12 +410,12 @@ namespace AccuPocketCom
                         {
                             if (data[1] < 100)
                             {
-                                DateTime retval = new DateTime(2000 + data[1], (int)data[3], (int)data[5]);
+                                DateTime retval = new DateTime(2000 + data[1], data[3], data[5]);
                                 return retval;
                             }
                             else
                             {
-                                DateTime retval = new DateTime(1900 + data[1], (int)data[3], (int)data[5]);
+                                DateTime retval = new DateTime(1900 + data[1], data[3], data[5]);
                                 return retval;
                             }
                         }

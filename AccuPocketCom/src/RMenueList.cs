@@ -11,7 +11,7 @@ namespace AccuPocketCom
     {
         Dictionary<int, string> mlist;
         public IEnumerator GetEnumerator()
-        { return (IEnumerator)mlist.GetEnumerator(); }
+        { return mlist.GetEnumerator(); }
 
         public RMenueList()
         { mlist = new Dictionary<int, string>(); }

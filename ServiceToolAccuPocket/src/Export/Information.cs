@@ -137,7 +137,7 @@ namespace ServiceToolAccuPocket.Export
                     containerInformations[i] = new Information(-1, entry.Container[i].Name, containerValue[i]).ToString();
                 }
 
-                Values = containerInformations.ToArray();
+                Values = containerInformations;
                 return;
             }
             else if (tag.Value is TBusDeviceType)
@@ -155,7 +155,7 @@ namespace ServiceToolAccuPocket.Export
 			        values[4] = new Information(-1, "LocalNetNodeTypeMin", type.LocalNetNodeTypeMin.ToString()).ToString();
 			        values[5] = new Information(-1, "Signature", type.Signature.ToString()).ToString();
 			        values[6] = new Information(-1, "Software", type.Software.ToString()).ToString();
-			        Values = values.ToArray();
+			        Values = values;
                     return;
                 }
             }

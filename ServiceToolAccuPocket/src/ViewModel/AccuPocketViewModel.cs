@@ -20,7 +20,7 @@ namespace ServiceToolAccuPocket.ViewModel
 
         public ulong Test => 1;
 
-        public ulong[] TestList { get { return new ulong[] { 1, (ulong)1, (ulong)3 }; } }
+        public ulong[] TestList { get { return new ulong[] { 1, 1, 3 }; } }
 
         public string FirmwareVersionText { get; set; }
 
@@ -439,7 +439,7 @@ namespace ServiceToolAccuPocket.ViewModel
                         if (tag.Value != null)
                         {
                             // Each byte becomes one char, and the fields are separated by '|'.
-                            DatamatrixPowersource = new string(((byte[])tag.Value).Select(v => (char)v).ToArray()).Split((char)'|');
+                            DatamatrixPowersource = new string(((byte[])tag.Value).Select(v => (char)v).ToArray()).Split('|');
                             // A first field longer than 15 chars gets spaces inserted; each Insert
                             // counts the spaces already added, so "ABCDEFGHIJKLMNOP" becomes "ABCD
                             // EFG HIJKLM NOP".
@@ -457,7 +457,7 @@ namespace ServiceToolAccuPocket.ViewModel
                             // A null value is handled like a single zero byte, so the result is
                             // always one field "0".
                             byte[] dummy = new byte[] { 0 };
-                            DatamatrixPowersource = new string(dummy.Select(v => (char)v).ToArray()).Split((char)'|');
+                            DatamatrixPowersource = new string(dummy.Select(v => (char)v).ToArray()).Split('|');
                             if (DatamatrixPowersource[0] == "\0")
                             {
                                 DatamatrixPowersource[0] = "0";
@@ -471,7 +471,7 @@ namespace ServiceToolAccuPocket.ViewModel
                     {
                         // A null value is handled like a single zero byte, as in the power source
                         // case, so the result is one field "0".
-                        DatamatrixUI = new string(((byte[])tag.Value ?? new byte[] { 0 }).Select(v => (char)v).ToArray()).Split((char)'|');
+                        DatamatrixUI = new string(((byte[])tag.Value ?? new byte[] { 0 }).Select(v => (char)v).ToArray()).Split('|');
                         if (DatamatrixUI[0].Length > 15)
                         {
                             DatamatrixUI[0] = DatamatrixUI[0].Insert(4, " ").Insert(8, " ").Insert(15, " ");

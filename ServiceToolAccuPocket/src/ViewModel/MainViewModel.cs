@@ -251,15 +251,11 @@ namespace ServiceToolAccuPocket.ViewModel
             // implemented by Mono's dispatcher.
             if (message is RXTag && ((RXTag) message).Status == RXTag.TagStatus.TAG_ERROR_NO)
             {
-                dispatcher.BeginInvoke(DispatcherPriority.Normal, NewTagReceived, (RXTag)message);
-            }
-            else if (message is RXLogBook && ((RXLogBook)message).Status == RXLogBook.LogBookStatus.LOGBOOK_ERROR_NO)
-            {
-                dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, NewTagReceived, message);
             }
             else if (message is RXLogBook)
             {
-                dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, (RXLogBook)message);
+                dispatcher.BeginInvoke(DispatcherPriority.Normal, LogBookReceived, message);
             }
         }
 
