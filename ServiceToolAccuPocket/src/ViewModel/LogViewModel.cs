@@ -73,9 +73,9 @@ namespace ServiceToolAccuPocket.ViewModel
                 }
                 nextBlock = logBook.BlockNumber + 1;
                 // Blocks run from 0 to 92, so reading stops after LogBook.MaxBlocks (93) blocks.
-                if (logBook.BlockNumber + 1 < LogBook.MaxBlocks)
+                if (nextBlock < LogBook.MaxBlocks)
                 {
-                    this.GetBlock(logBook.BlockNumber + 1);
+                    this.GetBlock(nextBlock);
                 }
             }
         }
